@@ -466,11 +466,11 @@ namespace AlriVo
         /// <param name="gameTime">Provides a snapshot of timing values.</param>
         protected override void Draw(GameTime gameTime)
         {
-            RenderTarget2D firstTarget = new RenderTarget2D(GraphicsDevice, 800, 600, 1, SurfaceFormat.Color);
-            GraphicsDevice.SetRenderTarget(0, firstTarget);
+            RenderTarget2D firstTarget = new RenderTarget2D(GraphicsDevice, 800, 600);
+            GraphicsDevice.SetRenderTarget(firstTarget);
             SpriteBatch batch = new SpriteBatch(GraphicsDevice);
             GraphicsDevice.Clear(Color.Black);
-            batch.Begin(SpriteBlendMode.AlphaBlend); 
+            batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied); 
             if (GameState == 4)
             {
                 DrawTarot(batch);
@@ -517,8 +517,8 @@ namespace AlriVo
                 AudioPop.Draw(batch);
             }
             batch.End();
-            GraphicsDevice.SetRenderTarget(0, null);
-            ScreenSafe = firstTarget.GetTexture();
+            GraphicsDevice.SetRenderTarget(null);
+            ScreenSafe = firstTarget;
             batch.Dispose();
             GraphicsDevice.Clear(Color.Black);
             spriteBatch.Begin(); 
@@ -529,6 +529,7 @@ namespace AlriVo
             else
                 spriteBatch.Draw(ScreenSafe, new Rectangle(0,0,800,600), Color.White);
             spriteBatch.End();
+            firstTarget.Dispose();
             
             base.Draw(gameTime);
         }

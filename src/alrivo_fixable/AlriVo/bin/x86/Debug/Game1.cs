@@ -86,8 +86,8 @@ namespace AlriVo
                         temp2 = "<--ZEN MASTER-->";
                      if (SGI[1] == 9)
                         temp2 = "<--BOB TACO-->";
-                     SGT[0].SetPortal("Difficulty:/n/" + temp2, new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Graphics.Color.LightBlue, 2);
-                     SGT[1].SetPortal("Difficulty:/n/" + temp2, new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Graphics.Color.Red, 2);
+                     SGT[0].SetPortal("Difficulty:/n/" + temp2, new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Color.LightBlue, 2);
+                     SGT[1].SetPortal("Difficulty:/n/" + temp2, new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Color.Red, 2);
                      SGT[0].WhosAPrettyPortalThen(Loader[(int)Pix.PaperBGround], 0);
                      SGS[5].MoveIt(new Microsoft.Xna.Framework.Rectangle(80, 60, 640, 480), 100);
                   }
@@ -131,14 +131,14 @@ namespace AlriVo
                      temp = "<--ZEN MASTER-->";
                   if (SGI[1] == 9)
                      temp = "<--BOB TACO-->";
-                  SGT[0].SetPortal("Difficulty:/n/" + temp, new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Graphics.Color.LightBlue, 2);
-                  SGT[1].SetPortal("Difficulty:/n/" + temp, new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Graphics.Color.Red, 2);
+                  SGT[0].SetPortal("Difficulty:/n/" + temp, new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Color.LightBlue, 2);
+                  SGT[1].SetPortal("Difficulty:/n/" + temp, new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Color.Red, 2);
                   SGT[0].PrettyPortal = true;
                }
                if (Controller.A[0] && SGS[0].Dimensions == new Microsoft.Xna.Framework.Rectangle((int)SGS[0].Destination[0], (int)SGS[0].Destination[1], (int)SGS[0].Destination[2], (int)SGS[0].Destination[3]))
                {
-                  SGT[0].SetPortal("Watch The Odd One Out", new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Graphics.Color.LightBlue, 2);
-                  SGT[1].SetPortal("Watch The Odd One Out", new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Graphics.Color.Red, 2);
+                  SGT[0].SetPortal("Watch The Odd One Out", new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Color.LightBlue, 2);
+                  SGT[1].SetPortal("Watch The Odd One Out", new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Color.Red, 2);
                   for (int i = 0; i <= 3; i++)
                      SGS[i].MoveIt(new Microsoft.Xna.Framework.Rectangle(SGS[i].Dimensions.X + SGS[i].Dimensions.Width / 2, SGS[i].Dimensions.Y, 0, SGS[i].Dimensions.Height), 20);
                   SGI[0] = 2;
@@ -257,8 +257,8 @@ namespace AlriVo
                   SGS[5].MoveIt(new Microsoft.Xna.Framework.Rectangle(0, 0, 800, 600), 40);
                   SGI[1] = 5;
                   SGI[0] = 6;
-                  SGT[0].SetPortal("Select The Odd One Out", new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Graphics.Color.Gray, 2);
-                  SGT[1].SetPortal("Select The Odd One Out", new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Graphics.Color.White, 2);
+                  SGT[0].SetPortal("Select The Odd One Out", new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Color.Gray, 2);
+                  SGT[1].SetPortal("Select The Odd One Out", new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Color.White, 2);
                   SGS[4].MoveIt(new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 40);
                }
                break;
@@ -285,8 +285,8 @@ namespace AlriVo
                   if (SGI[1] == SGI[3])
                   {
                      SGI[4]++;
-                     SGT[0].SetPortal("We Have A Winner!!!/n/ /n/ /n/You have won " + SGI[4] + " Time(s)/n/Press A to Play Again", new Microsoft.Xna.Framework.Rectangle(80, 60, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Graphics.Color.DeepPink, 2);
-                     SGT[1].SetPortal("We Have A Winner!!!/n/ /n/ /n/You have won " + SGI[4] + " Time(s)/n/Press A to Play Again", new Microsoft.Xna.Framework.Rectangle(77, 63, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Graphics.Color.Purple, 2);
+                     SGT[0].SetPortal("We Have A Winner!!!/n/ /n/ /n/You have won " + SGI[4] + " Time(s)/n/Press A to Play Again", new Microsoft.Xna.Framework.Rectangle(80, 60, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Color.DeepPink, 2);
+                     SGT[1].SetPortal("We Have A Winner!!!/n/ /n/ /n/You have won " + SGI[4] + " Time(s)/n/Press A to Play Again", new Microsoft.Xna.Framework.Rectangle(77, 63, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Color.Purple, 2);
 
                      for (int i = 0; i <= 3; i++)
                      {
@@ -307,8 +307,8 @@ namespace AlriVo
                   else
                   {
                      SGI[4] = 0;
-                     SGT[0].SetPortal("Fail/n/ /n/ /n/ /n/Press A To Play Again", new Microsoft.Xna.Framework.Rectangle(80, 60, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Graphics.Color.DeepPink, 2);
-                     SGT[1].SetPortal("Fail/n/ /n/ /n/ /n/Press A To Play Again", new Microsoft.Xna.Framework.Rectangle(77, 63, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Graphics.Color.Purple, 2);
+                     SGT[0].SetPortal("Fail/n/ /n/ /n/ /n/Press A To Play Again", new Microsoft.Xna.Framework.Rectangle(80, 60, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Color.DeepPink, 2);
+                     SGT[1].SetPortal("Fail/n/ /n/ /n/ /n/Press A To Play Again", new Microsoft.Xna.Framework.Rectangle(77, 63, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Color.Purple, 2);
                      for (int i = 0; i <= 3; i++)
                      {
                         if (i == SGI[3])
