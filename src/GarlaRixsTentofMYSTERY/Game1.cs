@@ -593,6 +593,7 @@ namespace AlriVo
                     Words[2] = "This name is too long. Please shorten it to under 20 characters to easier for me";
                     Steps[1] = 24;
                     UpdateNumGrafX();
+                    Wait4Input = false;
                 }
                 else
                 {
