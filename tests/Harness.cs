@@ -79,6 +79,19 @@ namespace AlriVo
             }
         }
 
+        /// <summary>Waits for the Guide's answer on standard input, then runs the frame that hands it on.</summary>
+        public void GuideAnswers()
+        {
+            Assert.True(Guide.Pending.AsyncWaitHandle.WaitOne(5000));
+            Frames(1);
+            Assert.False(Guide.IsVisible);
+        }
+
+        public static bool Arrived(Sprite S)
+        {
+            return S.Dimensions == new Rectangle((int)S.Destination[0], (int)S.Destination[1], (int)S.Destination[2], (int)S.Destination[3]);
+        }
+
         /// <summary>Runs frames until the condition holds, at most Limit of them.</summary>
         public void Until(Func<bool> Condition, int Limit = 2000)
         {
@@ -91,6 +104,8 @@ namespace AlriVo
         {
             Game.Dispose();
             Guide.IsTrialMode = true;
+            //Dispose shuts OpenAL down but leaves it marked as started; the next Game1 starts it again.
+            typeof(Microsoft.Xna.Framework.Audio.SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
         }
     }
 }
