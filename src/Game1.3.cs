@@ -49,6 +49,24 @@ namespace AlriVo {
 			}
 		}
 
+		//the background and the drifting smoke (or stars) behind a screen.
+		void DrawBackdrop(SpriteBatch SB) {
+			PicBox[0].Draw(SB);
+			PicBox[1].Draw(SB);
+			PicBox[2].Draw(SB, PicBox[1].Dimensions);
+			PicBox[3].Draw(SB, PicBox[1].Dimensions);
+		}
+
+		//up and down (and left and right when Sideways) with the menu repeat, A, B, LB and RB.
+		void PadForMenus(bool Sideways) {
+			Controller.SetMenus(true, true, Sideways, Sideways, false);
+			Controller.SetMenuRepeat(true, 32, 10);
+			Controller.SetButton(true, 0, true);
+			Controller.SetButton(true, 1, true);
+			Controller.SetButton(true, 4, true);
+			Controller.SetButton(true, 5, true);
+		}
+
 		//off through the smoke to Steps[0]'s destination, the pad quiet but for A, LB and RB.
 		void GoThrough(int Where) {
 			GameState = 1;

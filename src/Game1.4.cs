@@ -13,12 +13,7 @@ namespace AlriVo {
 			Steps[0] = 0;
 			Steps[1] = 0;
 			Steps[6] = 1;
-			Controller.SetMenus(true, true, false, false, false);
-			Controller.SetMenuRepeat(true, 32, 10);
-			Controller.SetButton(true, 0, true);
-			Controller.SetButton(true, 1, true);
-			Controller.SetButton(true, 4, true);
-			Controller.SetButton(true, 5, true);
+			PadForMenus(false);
 			PicBox[(int)TMS.Stars].Setup(Loader[9], new Rectangle(40, 30, 720, 545), 0);
 			PicBox[(int)TMS.StarFollow].Setup(Loader[10], new Rectangle(720, 0, 720, 545), 0);
 			PicBox[(int)TMS.StarTrail].Setup(Loader[9], new Rectangle(1440, 0, 720, 545), 0);
@@ -36,10 +31,7 @@ namespace AlriVo {
 		}
 
 		public void DrawTarot(SpriteBatch SB) {
-			PicBox[0].Draw(SB);
-			PicBox[1].Draw(SB);
-			PicBox[2].Draw(SB, PicBox[1].Dimensions);
-			PicBox[3].Draw(SB, PicBox[1].Dimensions);
+			DrawBackdrop(SB);
 			for (int i = 0; i <= 7; i++) {
 				FlyCard[i].Draw(SB);
 				TextBox[i].Draw(SB, FlyCard[i].Dimensions);

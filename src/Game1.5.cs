@@ -16,12 +16,7 @@ namespace AlriVo {
 			GameState = 2;
 			Steps[0] = 0;
 			Steps[1] = (int)M8T.AskBall;
-			Controller.SetMenus(true, true, false, false, false);
-			Controller.SetMenuRepeat(true, 32, 10);
-			Controller.SetButton(true, 0, true);
-			Controller.SetButton(true, 1, true);
-			Controller.SetButton(true, 4, true);
-			Controller.SetButton(true, 5, true);
+			PadForMenus(false);
 			TextBox[(int)M8T.AskBall].SetPortal("Think Of Your Question/n/And Press [A] To Ask The Mystic Portal", new Rectangle(160, 180, 480, 200), 0, LoadText[0], Color.WhiteSmoke, 2);
 			TextBox[(int)M8T.AskBall].WhosAPrettyPortalThen(Loader[8], 10, 154, 254);
 			TextBox[(int)M8T.QuitIt].SetPortal("Return", new Rectangle(160, 450, 480, 50), 0, LoadText[0], Color.PaleVioletRed, 2);
@@ -52,10 +47,7 @@ namespace AlriVo {
 		}
 
 		public void DrawMagic8Ball(SpriteBatch SB) {
-			PicBox[0].Draw(SB);
-			PicBox[1].Draw(SB);
-			PicBox[2].Draw(SB, PicBox[1].Dimensions);
-			PicBox[3].Draw(SB, PicBox[1].Dimensions);
+			DrawBackdrop(SB);
 			TextBox[(int)M8T.AskBall].Draw(SB);
 			TextBox[(int)M8T.QuitIt].Draw(SB);
 		}

@@ -60,12 +60,7 @@ namespace AlriVo {
 			Steps[5] = -1;
 			Steps[6] = 0;
 			Words = new string[4];
-			Controller.SetMenus(true, true, true, true, false);
-			Controller.SetMenuRepeat(true, 32, 10);
-			Controller.SetButton(true, 0, true);
-			Controller.SetButton(true, 1, true);
-			Controller.SetButton(true, 4, true);
-			Controller.SetButton(true, 5, true);
+			PadForMenus(true);
 			NumBox(NMT.MenuBorder, " ", new Rectangle(230, 130, 340, 340), 0, Loader[5]);
 			NumBox(NMT.Love, "Love Tester", new Rectangle(260, 160, 280, 50), 0, Loader[6]);
 			NumBox(NMT.Person, "Personality Tester", new Rectangle(260, 240, 280, 50), 0, Loader[6]);
@@ -197,10 +192,7 @@ namespace AlriVo {
 		}
 
 		public void DrawNumerology(SpriteBatch SB) {
-			PicBox[0].Draw(SB);
-			PicBox[1].Draw(SB);
-			PicBox[2].Draw(SB, PicBox[1].Dimensions);
-			PicBox[3].Draw(SB, PicBox[1].Dimensions);
+			DrawBackdrop(SB);
 			for (int i = PageFrom[Steps[6]]; i <= PageTo[Steps[6]]; i++) {
 				if (Array.IndexOf(NumBorders, (NMT)i) >= 0) { TextBox[i].Draw(SB); }
 			}
