@@ -13,7 +13,7 @@ namespace AlriVo {
 			Steps[0] = 0;
 			Steps[1] = 0;
 			Steps[6] = 1;
-			PadForMenus(false);
+			PadForMenus(true);
 			PicBox[(int)TMS.Stars].Setup(Loader[9], new Rectangle(40, 30, 720, 545), 0);
 			PicBox[(int)TMS.StarFollow].Setup(Loader[10], new Rectangle(720, 0, 720, 545), 0);
 			PicBox[(int)TMS.StarTrail].Setup(Loader[9], new Rectangle(1440, 0, 720, 545), 0);

@@ -1,4 +1,5 @@
 using System.Linq;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 namespace AlriVo
@@ -77,7 +78,17 @@ namespace AlriVo
                 Assert.Equal("Purchase", Harness.Shown(H.TextBox[7]));
                 H.Press("A");
                 Assert.Equal(6, H.GameState);
-                H.Menu(8);
+                H.Menu(2);
+                H.Press("A");
+                Assert.Equal(7, H.GameState);
+                //through the pad itself, as the tarot menu set it up.
+                H.Controller.Update(new GamePadState[4], new KeyboardState(Keys.Right));
+                H.Call("UpdateRecGames");
+                Assert.Equal(1, H.Get<int>("Trackit"));
+                H.Controller.Update(new GamePadState[4], new KeyboardState());
+                H.Press("B");
+                Assert.Equal(6, H.GameState);
+                H.Menu(2);
                 H.Press("A");
                 Assert.Equal(4, H.GameState);
                 Assert.Equal(0, H.Steps[0]);
