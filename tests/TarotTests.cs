@@ -165,6 +165,21 @@ namespace AlriVo
         }
 
         [Fact]
+        public void CutsShiftsReshufflesAndAFullDeckKeepEveryCardOnce()
+        {
+            CardShark Deck = new CardShark();
+            Deck.NewDeck(100);
+            Deck.ShiftTop(true);
+            Deck.Cut();
+            Assert.Equal(Enumerable.Range(0, 100), Enumerable.Range(0, 100).Select(i => Deck.DrawCard()).OrderBy(c => c));
+            Deck.NewDeck(78);
+            Deck.Cut();
+            int[] Dealt = Enumerable.Range(0, 10).Select(i => Deck.DrawCard()).ToArray();
+            Deck.Shuffle();
+            Assert.Equal(Enumerable.Range(0, 78), Dealt.Concat(Enumerable.Range(0, 68).Select(i => Deck.DrawCard()).ToArray()).OrderBy(c => c));
+        }
+
+        [Fact]
         public void TheLibraryReadsTheCardDrawnAndItsSide()
         {
             using (Harness H = new Harness())

@@ -35,7 +35,6 @@ namespace AlriVo
             else if(Steps[0] == 1)
             {
                 TextBox[2].Draw(SB);
-                TextBox[4].Draw(SB);
                 TextBox[3].Draw(SB);
                 TextBox[4].Draw(SB);
                 TextBox[5].Draw(SB);

@@ -36,7 +36,7 @@ namespace AlriVo
             Random random = new Random();
             int RandomedPosition = 0;
             List<int> UnShuffle = new List<int>();
-            for (int sh = 0; sh <= (int)(Amount - 1); sh++)
+            for (int sh = 0; sh <= (int)(CardsRemaining - 1); sh++)
             {
                 UnShuffle.Add(Card[sh]);
 
@@ -57,7 +57,7 @@ namespace AlriVo
                 TCut[cut] = Card[cut];
             }
             int tCtre = 0;
-            for (int sdc = amntcut-1; sdc <= CardsRemaining; sdc++)
+            for (int sdc = amntcut; sdc <= CardsRemaining - 1; sdc++)
             {
 
                 Card[tCtre] = Card[sdc];
@@ -75,7 +75,7 @@ namespace AlriVo
             if (forwards == true)
             {
                 DaCard = Card[0];
-                for (int chc = 0; chc <= CardsRemaining - 1; chc++)
+                for (int chc = 0; chc <= CardsRemaining - 2; chc++)
                 {
                     Card[chc] = Card[chc + 1];
                 }
@@ -118,7 +118,7 @@ namespace AlriVo
             {
 
                 Drawn = Card[0];
-                for (int g = 0; g <= CardsRemaining - 1; g++)
+                for (int g = 0; g <= CardsRemaining - 2; g++)
                 {
                     Card[g] = Card[g + 1];
                 }

@@ -55,7 +55,7 @@ namespace AlriVo
                 DisplayText.Clear();
             }
             string Nextpage = null;
-            int LastStop = 0;
+            int LastStop = -1;
             for (int x = 0; x <= BaseText.Length - 1; x++)
             {
                 if (BaseText.Substring(x, 1) == " ")
@@ -63,7 +63,7 @@ namespace AlriVo
                     LastStop = x;
                     Nextpage = Nextpage + BaseText.Substring(x,1);
                 }
-                else if (x < BaseText.Length - 3 && BaseText.Substring(x, 3) == "/n/")
+                else if (x <= BaseText.Length - 3 && BaseText.Substring(x, 3) == "/n/")
                 {
                     LastStop = x + 2;
                     x += 2;
@@ -89,7 +89,7 @@ namespace AlriVo
                             }
                             DisplayText.Add(Nextpage);
                             Nextpage = null;
-                            LastStop = x-1;
+                            LastStop = x;
                         }
                         else///Much Sirmpler
                         {
@@ -153,8 +153,8 @@ namespace AlriVo
             Rectangle DrawTo = DisplaySpace;
             DrawTo.X = DrawTo.X - Borderline;
             DrawTo.Y = DrawTo.Y - Borderline;
-            DrawTo.Width = DrawTo.Width + Borderline;
-            DrawTo.Height = DrawTo.Height + Borderline;
+            DrawTo.Width = DrawTo.Width + Borderline * 2;
+            DrawTo.Height = DrawTo.Height + Borderline * 2;
             if (PrettyPortal)
             {
                 SBatch.Draw(PortalPic,DrawTo,new Color(Color.White,(byte)AlphaBG));
@@ -211,8 +211,8 @@ namespace AlriVo
             {
                 DrawTo.X = AttachTo.X + (DrawTo.X - Borderline);
                 DrawTo.Y = AttachTo.Y + (DrawTo.Y - Borderline);
-                DrawTo.Width = DrawTo.Width + Borderline;
-                DrawTo.Height = DrawTo.Height + Borderline;
+                DrawTo.Width = DrawTo.Width + Borderline * 2;
+                DrawTo.Height = DrawTo.Height + Borderline * 2;
                 SBatch.Draw(PortalPic, DrawTo, new Color(Color.White, (byte)AlphaBG)); 
                 DrawTo = DisplaySpace;
             }
