@@ -1,6 +1,6 @@
+using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
@@ -11,615 +11,606 @@ namespace AlriVo
     /// <summary>
     /// This is the main type for your game
     /// </summary>
-    public partial class Game1 : Game
+    public partial class Game1 : Microsoft.Xna.Framework.Game
     {
-		public void UpdateCardBoard()
-		{
-			//ok new idea create another update method to take care of the card board stuff.
-			int DrawHowMany;
-			int Where;
-			string TextString;
-
-
-//Begining the Logic here.
-			//I set up a special case if the screen has faded to pink don't change the pink color.
-			if (PicBox[0].alpha > 0)
-			{		
-				PicBox[0].alpha-=2;
-			}
-
-			if (PicBox[1].alpha < 154)
-			{
-				PicBox[1].alpha++;
-				PicBox[2].alpha++;  //this is backwards. When the screen colors become more pink, the picture of the feet becomes darker.
-				PicBox[3].alpha++;
-			}
-
-			
-			halfSpeedTracker = !halfSpeedTracker;	//bool flip flop and i dont notice a thing.
-			if (halfSpeedTracker)	//only moves on every other update.
-			{
-				PicBox[1].Dimensions.X--;	// meh...this is the desk top that moves back and forth.
-			}
-
-			if (PicBox[1].Dimensions.X <= 40 - (PicBox[1].Dimensions.Width  * 2) )	//prevents the destop from moving out of view
-			{
-				PicBox[1].Dimensions.X += PicBox[1].Dimensions.Width * 2;
-			}
-
-			DrawHowMany = 0;
-
-
-
-			switch (Steps[0])	//ok start with what get drawn in this step.
-			{
-
-//let's introduce the starting state of the cards.
-				case 0:	//ok this is the first computer thing that runs.
-					DrawHowMany = 78; //i used 78 instead of 79 because i used a var called 79 to counter something outside off this board.  Sorry.
-					if (FlyCard[0].Dimensions.X == FlyCard[0].Destination[0] && FlyCard[0].Dimensions.Y == FlyCard[0].Destination[1])
-					{
-						Steps[0] = 1;
-					}
-				break;
-
-				case 1:	//the players choice of which deck to pick of stage?
-					DrawHowMany = 78; //I found this in the 2nd function I wrote for this, becareful, careful.  Hope it's value is 78 instead of 79.
-
-
-					if (Controller.A[0])
-					{
-						Steps[0] = 2;
-						FlyCard[77].MoveIt(new Vector2(100, 1000), 100); //move greeting to bottom.
-						FlyCard[78].MoveIt(new Vector2(100, 480), 100); //move mystic lady to editable box.
-					}
-					else if (Controller.B[0])	//Go back
-					{
-
-						Steps[0] = 99;
-						for (Where = 0; Where <= 76; Where++)	//vright. get them cards off and give us a second to deal up right.
-						{
-							FlyCard[Where].MoveIt(new Vector2(1000, 480), 50);
-						}
-						FlyCard[77].MoveIt(new Vector2(100, 1000), 100);	//take greeting of stage as well.
-
-					}
-				break;
-
-				case 2:	//deal up the cards.
-					DrawHowMany = 78;
-
-					//shuffle cards here.  i need sleep.
-					CardDeck.Shuffle();
-					int ReDo;	//for our rendom numbers.
-					int RundomReverse;	//for the reversed problem.
-
-					int Delayer;	//our dealers delay time between launching off each card.
-
-					
-					ReDo = 0;
-					
-					//this is our mark set.  So we can keep track of what's up which card just incase we want to do something else later.
-					for (Where = 0; Where <= 8; Where++)
-					{
-						ReDo = Randomiser.Next(2);
-						if (ReDo == 0)
-						{
-							SideUp[Where] = false;
-						}
-						else
-						{
-							SideUp[Where] = true;
-						}
-					}
-
-					
-					for (Where = 0; Where <= 76; Where++)
-					{
-						if (FlyCard[Where].Dimensions.X == FlyCard[Where].Destination[0] && FlyCard[Where].Dimensions.Y == FlyCard[Where].Destination[1])
-						{
-							RundomReverse = Randomiser.Next(0, Steps[2] - 1);	//damn thing needs to be limited cause we only have 9 cards.
-							Delayer = Randomiser.Next(40, 100);
-							FlyCard[Where].MoveIt(Cardplace[RundomReverse], Delayer);	//apparently we're ignoring the destination bug.
-						}
-					}
-
-					if (Controller.A[0])
-					{
-						Steps[0] = 3;
-						for (Where = 0; Where <= 76; Where++)
-						{
-							FlyCard[Where].MoveIt(Cardplace[5], 100);
-						}
-
-						FlyCard[78].MoveIt(new Vector2(100, 1000), 100);	//lady of the night leses away.  Stay alone.
-					}
-					else if (Controller.B[0]) //this reshuffles the deck before a new reading.
-					{
-						for (Where = 0; Where <= 76; Where++)
-						{
-							FlyCard[Where].MoveIt(new Vector2( (float)(Cardplace[5].X), (float)(Cardplace[5].Y + (Where * 3) )), 100);
-						}
-						FlyCard[77].MoveIt(new Vector2(100, 480), 100);	//move greeting to editable box.
-						FlyCard[78].MoveIt(new Vector2(100, 1000), 100);	//move lady onstage.
-						Steps[0] = 0;
-					}
-
-				break;
-
-
-//This is the stuff we do for the readings.
-				case 3:	//deal out cards.
-					DrawHowMany = 78; //the lady of the night and the deck are on board.
-//reset my swap function.
-					Steps[4] = 0;
-//run the game if everything is finished moving.
-					if (FlyCard[0].Dimensions.X == FlyCard[0].Destination[0] && FlyCard[0].Dimensions.Y == FlyCard[0].Destination[1])
-					{
-						if (Steps[1]==0)
-						{
-							Cardplace[0] = new Rectangle(220, 100, 400, 240);	//big card baby.
-							CardText[0] = "The Advice Card";
-
-
-							Steps[3] = 0;	//only one card needs to be laid.
-						}
-						else if (Steps[1] == 1)
-						{
-							Cardplace[0] = new Rectangle(80, 150, 200, 120);	//fate of the past pos.  correct pos.
-							CardText[0] = "The Fate Of The Past";
-							
-							Cardplace[1] = new Rectangle(300, 150, 200, 120);	//last pos.  correct pos.
-							CardText[1] = "The Fate Of The Present";
-							
-							Cardplace[2] = new Rectangle(525, 150, 200, 120);	//fate of the future pos. correct pos.
-							CardText[2] = "The Fate Of The Future";
-
-							
-							Steps[3] = 2;
-						}
-						else if (Steps[1] == 2)
-						{
-							Cardplace[0] = new Rectangle(80, 340, 111, 70); //first pos.
-							CardText[0] = "The First Past Card";
-							
-							Cardplace[1] = new Rectangle(135, 270, 111, 70);	//second pos.
-							CardText[1] = "The Second Past Card";
-							
-							Cardplace[2] = new Rectangle(190, 340, 111, 70);	//third pos.
-							CardText[2] = "The Third Past Card";
-
-							Cardplace[3] = new Rectangle(290, 150, 111, 70);	//forth pos.
-							CardText[3] = "The First Present Card";
-							
-							Cardplace[4] = new Rectangle(345, 80, 111, 70);	//5th pos.
-							CardText[4] = "The Second Present Card";
-							
-							Cardplace[5] = new Rectangle(400, 150, 111, 70);	//6th pos.
-							CardText[5] = "The Third Present Card";
-
-							Cardplace[6] = new Rectangle(500, 340, 111, 70);	//7th pos.
-							CardText[6] = "The First Future Card";
-							
-							Cardplace[7] = new Rectangle(555, 270, 111, 70);	//8th pos.
-							CardText[7] = "The Second Future Card";
-							
-							Cardplace[8] = new Rectangle(610, 340, 111, 70);	//9th pos.
-							CardText[8] = "The Third Future Card";
-
-							Steps[3] = 8;
-						}
-						else if (Steps[1] == 3)
-						{
-							Cardplace[0] = new Rectangle(80, 260, 175, 105);	//the past pos.
-							CardText[0] = "The Past";
-							
-							Cardplace[1] = new Rectangle(200, 100, 175, 105);	//obstacle pos.
-							CardText[1] = "The Obstacles";
-							
-							Cardplace[2] = new Rectangle(260, 225, 175, 105);	//influneces pos.
-							CardText[2] = "The Influences";
-
-							Cardplace[3] = new Rectangle(320, 370, 175, 105);	//near future pos.
-							CardText[3] = "The Near Future";
-							
-							Cardplace[4] = new Rectangle(440, 190, 175, 105);	//long term pos.
-							CardText[4] = "The Long Term Future";
-							
-							Cardplace[5] = new Rectangle(540, 370, 175, 105);	//eventual outcome pos.
-							CardText[5] = "The Eventual Outcome";
-
-							Steps[3] = 5;
-						}
-						else if (Steps[1] == 4)
-						{
-							Cardplace[0] = new Rectangle(90, 350, 150, 90);	//The Past pos.
-							CardText[0] = "The Past";
-							
-							Cardplace[1] = new Rectangle(170, 260, 150, 90);	//The Present pos.
-							CardText[1] = "The Present";
-							
-							Cardplace[2] = new Rectangle(250, 170, 150, 90);	//Hidden Influences pos.
-							CardText[2] = "The Hidden Influences";
-
-							Cardplace[3] = new Rectangle(330, 80, 150, 90);	//The Obstacles pos.
-							CardText[3] = "The Obstacles";
-							
-							Cardplace[4] = new Rectangle(410, 170, 150, 90);	//The Attitudes Of Others pos.
-							CardText[4] = "The Attitudes Of Others";
-							
-							Cardplace[5] = new Rectangle(490, 260, 150, 90);	//The Solution pos.
-							CardText[5] = "The Solution";
-
-							Cardplace[6] = new Rectangle(570, 350, 150, 90);	//The Future pos.
-							CardText[6] = "The Future";
-
-							Steps[3] = 6;
-						}
-
-					
-						for (Where = 0; Where <= Steps[3]; Where++)	//ok our hands are dealt. Lets display and move them.
-						{
-							CardValue[Where] = CardDeck.DrawCard();
-							//open the card to see what it is.
-							if (SideUp[Where] == false)
-							{
-								FlyCard[Where].Flipped = true;
-							}
-							FlyCard[Where].MoveIt(Cardplace[Where], 100);
-			
-							Checked[Where] = false;	//the cards havent been checked yet.
-						}
-
-						TextBox[0].SetPortal("Reveal " + CardText[Steps[4]], new Rectangle(0, 5, 450, 60), 0, LoadText[2], Color.White, 2);
-						TextBox[0].WhosAPrettyPortalThen(Loader[1], 5, 254, 254);
-
-						FlyCard[50].MoveIt(new Vector2(1000, 100), 100);	//book get off stage.
-						FlyCard[77].MoveIt(new Vector2(100, 480), 100);	//move greeting to editable box.
-						Cardplace[9] = new Rectangle(80, 60, 300, 180);	//closeup spot.
-						Steps[0] = 4;	//get ready to play!
-						Steps[4] = 0;	//only check at cards # 0
-
-					}
-
-					
-
-				break;
-
-				case 4: //show them the stack.
-
-					DrawHowMany = Steps[3];
-					FlyCard[50].Update();	//the book.
-					FlyCard[77].Update();
-
-					if (FlyCard[0].Dimensions.X == FlyCard[0].Destination[0] && FlyCard[0].Dimensions.Y == FlyCard[0].Destination[1])
-					{
-						Steps[0] = 5;
-						FlyCard[79].Setup(Cards[79], Cardplace[0], 245);	//show hand cursor over 1st card.
-					}
-				break;
-
-				case 5:	//user can select which card to flip or click the A button to turn card over.
-
-					DrawHowMany = Steps[3];
-
-					if (Controller.MENU[0])
-					{
-						if (Controller.MenuPadDir == 4)	//move the apple of my i.
-						{
-							Steps[4]--;
-							if (Steps[4] < 0)
-							{
-								Steps[4] = Steps[3];
-							}
-							FlyCard[79].Setup(Cards[79], Cardplace[Steps[4]], 245);
-							TextString = null;
-							if (Checked[Steps[4]] == true)
-							{
-								TextString = "View " + CardText[Steps[4]];
-							}
-							else
-							{
-								TextString = "Reveal " + CardText[Steps[4]];
-							}
-							TextBox[0].SetPortal(TextString, new Rectangle(0, 5, 450, 60), 0, LoadText[2], Color.White, 2);
-							TextBox[0].WhosAPrettyPortalThen(Loader[1], 5, 254, 254);
-						}
-						else if (Controller.MenuPadDir == 6)
-						{
-							Steps[4]++;
-							if (Steps[4] > Steps[3])
-							{
-								Steps[4] = 0;
-							}
-							FlyCard[79].Setup(Cards[79], Cardplace[Steps[4]], 245);
-							TextString = null;
-							if (Checked[Steps[4]] == true)
-							{
-								TextString = "View " + CardText[Steps[4]];
-							}
-							else
-							{
-								TextString = "Reveal " + CardText[Steps[4]];
-							}
-							TextBox[0].SetPortal(TextString, new Rectangle(0, 5, 450, 60), 0, LoadText[2], Color.White, 2);
-							TextBox[0].WhosAPrettyPortalThen(Loader[1], 5, 254, 254);
-						}
-					}
-
-					else if (Controller.A[0])
-					{
-						if (Checked[Steps[4]] == true)
-						{
-							FlyCard[Steps[4]].MoveIt(Cardplace[9], 50);
-							Steps[0] = 7;
-						}
-						else
-						{
-							FlyCard[Steps[4]].MoveIt(new Rectangle(FlyCard[Steps[4]].Dimensions.X + (FlyCard[Steps[4]].Dimensions.Width / 2) , FlyCard[Steps[4]].Dimensions.Y, 0, FlyCard[Steps[4]].Dimensions.Height),20);
-							Checked[Steps[4]] = true;
-							Steps[0] = 6;
-						}
-					}
-					else if (Controller.B[0])
-					{
-						Steps[0] = 99;
-						for (Where = 0; Where <= 76; Where++)	//vright. get them cards off and give us a second to deal up right.
-						{
-							FlyCard[Where].MoveIt(new Vector2(1000, 480), 50);
-						}
-						FlyCard[77].MoveIt(new Vector2(100, 1000), 100);	//take greeting of stage as well.
-						TextBox[0].DisplaySpace.X = 240;
-					}
-				break;
-
-				case 6: //this is where we flip over the selected card.
-
-					DrawHowMany = Steps[3];
-
-					if (FlyCard[Steps[4]].Dimensions.Width  == 0)	//ok turn the card around.  since the card is shaped like a stick when we reference it.  We're going to get 0 for it's width.
-					{
-						FlyCard[Steps[4]].Picture = Cards[CardValue[Steps[4]]];
-						FlyCard[Steps[4]].MoveIt(Cardplace[Steps[4]], 20);
-						Steps[0] = 5;
-
-	TextBox[0].SetPortal("View " + CardText[Steps[4]], new Rectangle(0, 5, 450, 60), 0, LoadText[2], Color.White, 2);
-	TextBox[0].WhosAPrettyPortalThen(Loader[1], 5, 254, 254);
-					}
-				break;
-
-				case 7:
-
-					DrawHowMany = Steps[3];
-
-					if (FlyCard[Steps[4]].Dimensions == Cardplace[9])
-					{
-						Library();	//start the play list.
-
-						TextBox[0].SetPortal("Press A To Return", new Rectangle(0, 5, 450, 60), 0, LoadText[2], Color.White, 2);
-						TextBox[0].WhosAPrettyPortalThen(Loader[1], 5, 254, 254);
-
-						TextBox[1].SetPortal(CardText[Steps[4]], new Rectangle(380, 60, 340, 360), 0, LoadText[2], Color.Black, 2);
-						TextBox[6].SetPortal(CloseUpText[0], new Rectangle(380, 100, 340, 320), 0, LoadText[2], Color.Black, 2);
-						TextBox[2].SetPortal(CloseUpText[2], new Rectangle(80, 280, 640, 200), 0, LoadText[2], Color.Black, 2);
-
-						TextBox[3].SetPortal(".", new Rectangle(80, 60, 650, 490), 0, LoadText[2], Color.White, 0);
-						TextBox[3].WhosAPrettyPortalThen(Loader[8], 10);
-
-						TextBox[4].SetPortal(CloseUpText[1], new Rectangle(83, 208, 640, 100), 0, LoadText[1], Color.Black, 2);
-						TextBox[5].SetPortal(CloseUpText[1], new Rectangle(80, 210, 640, 100), 0, LoadText[1], Color.Crimson, 2);
-
-						Steps[0] = 8;
-
-						if (TextBox[2].Scrollable[1] == true)
-						{
-							TextBox[33].SetPortal(" /n/6", new Rectangle(660, 467, 50, 200), -5, LoadText[3], Color.White, 2);
-						}
-						else
-						{
-							TextBox[33].SetPortal(" /n/ ", new Rectangle(660, 467, 50, 200), -5, LoadText[3], Color.White, 2);
-						}
-
-					}
-					else if (FlyCard[Steps[4]].Dimensions == Cardplace[Steps[4]])
-					{
-						TextBox[0].SetPortal("View " + CardText[Steps[4]], new Rectangle(0, 5, 450, 60), 0, LoadText[2], Color.White, 2);
-						TextBox[0].WhosAPrettyPortalThen(Loader[1], 5, 254, 254);
-						Steps[0] = 5;
-					}
-				break;
-
-				case 8:
-
-					DrawHowMany = Steps[3];
-
-					if (Controller.MENU[0])
-					{
-						if (Controller.MenuPadDir == 2 && TextBox[2].Scrollable[1] == true)
-						{
-							TextBox[2].Scroll(true);
-							if (TextBox[2].Scrollable[1] == true)
-							{
-								TextBox[33].SetPortal("5/n/6", new Rectangle(660, 467, 50, 200), -5, LoadText[3], Color.White, 2);
-							}
-							else
-							{
-								TextBox[33].SetPortal("5", new Rectangle(660, 467, 50, 200), -5, LoadText[3], Color.White, 2);
-							}
-						}
-						else if (Controller.MenuPadDir == 8 && TextBox[2].Scrollable[0] == true)
-						{
-							TextBox[2].Scroll(false);
-							if (TextBox[2].Scrollable[0] == true)
-							{
-								TextBox[33].SetPortal("5/n/6", new Rectangle(660, 467, 50, 200), -5, LoadText[3], Color.White, 2);
-							}
-							else
-							{
-								TextBox[33].SetPortal(" /n/6", new Rectangle(660, 467, 50, 200), -5, LoadText[3], Color.White, 2);
-							}
-						}
-					}
-
-					else if (Controller.A[0] || Controller.B[0])
-					{
-							FlyCard[Steps[4]].MoveIt(Cardplace[Steps[4]], 50);
-							Steps[0] = 7;
-					}
-				break;
-
-//Lets set things back to the begining.
-				case 99:
-					DrawHowMany = 78;
-
-					if (FlyCard[0].Dimensions.X == FlyCard[0].Destination[0] && FlyCard[0].Dimensions.Y == FlyCard[0].Destination[1])
-					{
-						SetupTarot();	//set all stuff back to zero.
-					}
-
-				break;
-
-			}
-
-
-			for (Where = 0; Where <= DrawHowMany; Where++)
-			{
-				FlyCard[Where].Update();
-			}
-		}	//end update Card Board
-
-
-		//the drawing methods got here.
-		public void DrawCardBoard(SpriteBatch SB)
-		{
-			int Where;
-			
-			PicBox[1].Draw(SB);	//desk.
-			PicBox[2].Draw(SB, PicBox[1].Dimensions);	//the left part of the desktop.
-			PicBox[3].Draw(SB, PicBox[1].Dimensions);	//the right part of destop.
-			
-			switch (Steps[0])
-			{
-
-				case 0:
-
-					for (Where = 78; Where >= 0; Where--)	//draws the collectable cards first than the others.
-					{
-						FlyCard[Where].Draw(SB);
-					}
-
-
-					TextBox[0].Draw(SB, new Rectangle(FlyCard[77].Dimensions.X - 130, FlyCard[77].Dimensions.Y, TextBox[0].DisplaySpace.Width, TextBox[0].DisplaySpace.Height));
-					TextBox[1].Draw(SB, new Rectangle(FlyCard[78].Dimensions.X - 130, FlyCard[78].Dimensions.Y, TextBox[1].DisplaySpace.Width, TextBox[1].DisplaySpace.Height));
-				break;
-
-				case 99:
-					for (Where = 78; Where >= 0; Where--)	//draws the collectable cards first than the others.
-					{
-						FlyCard[Where].Draw(SB);
-					}
-
-					TextBox[0].Draw(SB, new Rectangle(FlyCard[77].Dimensions.X - 130, FlyCard[77].Dimensions.Y, TextBox[0].DisplaySpace.Width, TextBox[0].DisplaySpace.Height));
-					TextBox[1].Draw(SB, new Rectangle(FlyCard[78].Dimensions.X - 130, FlyCard[78].Dimensions.Y, TextBox[1].DisplaySpace.Width, TextBox[1].DisplaySpace.Height));
-				break;
-				
-				case 1:
-					for (Where = 78; Where >= 0; Where--)	//draws the collectable cards first than the others.
-					{
-						FlyCard[Where].Draw(SB);
-					}
-
-					TextBox[0].Draw(SB, new Rectangle(FlyCard[77].Dimensions.X - 130, FlyCard[77].Dimensions.Y, TextBox[0].DisplaySpace.Width, TextBox[0].DisplaySpace.Height));
-					TextBox[1].Draw(SB, new Rectangle(FlyCard[78].Dimensions.X - 130, FlyCard[78].Dimensions.Y, TextBox[1].DisplaySpace.Width, TextBox[1].DisplaySpace.Height));
-				break;
-				
-				case 2:
-					for (Where = 78; Where >= 0; Where--)	//draws the collectable cards first than the others.
-					{
-						FlyCard[Where].Draw(SB);
-					}
-
-					TextBox[0].Draw(SB, new Rectangle(FlyCard[77].Dimensions.X - 130, FlyCard[77].Dimensions.Y, TextBox[0].DisplaySpace.Width, TextBox[0].DisplaySpace.Height));
-					TextBox[1].Draw(SB, new Rectangle(FlyCard[78].Dimensions.X - 130, FlyCard[78].Dimensions.Y, TextBox[1].DisplaySpace.Width, TextBox[1].DisplaySpace.Height));
-				break;
-
-				case 3:
-					for (Where = 78; Where >= 0; Where--)	//draws the collectable cards first than the others.
-					{
-						FlyCard[Where].Draw(SB);
-					}
-
-					TextBox[0].Draw(SB, new Rectangle(FlyCard[77].Dimensions.X - 130, FlyCard[77].Dimensions.Y, TextBox[0].DisplaySpace.Width, TextBox[0].DisplaySpace.Height));
-					TextBox[1].Draw(SB, new Rectangle(FlyCard[78].Dimensions.X - 130, FlyCard[78].Dimensions.Y, TextBox[1].DisplaySpace.Width, TextBox[1].DisplaySpace.Height));
-				break;
-
-				case 4:						
-					for (Where = 0; Where <= Steps[3]; Where++)
-					{
-						FlyCard[Where].Draw(SB);
-					}
-
-					FlyCard[50].Draw(SB);	//book.
-					FlyCard[77].Draw(SB);	//greeting.
-
-					TextBox[0].Draw(SB, new Rectangle(220, FlyCard[77].Dimensions.Y, TextBox[0].DisplaySpace.Width, TextBox[0].DisplaySpace.Height));	//title.
-				break;
-
-				case 5:
-
-					for (Where = 0; Where <= Steps[3]; Where++)
-					{
-						FlyCard[Where].Draw(SB);
-					}
-
-					FlyCard[Steps[4]].Draw(SB);	//selected card.
-					FlyCard[79].Draw(SB);	//hand.
-					FlyCard[77].Draw(SB);	//greeting.
-
-					TextBox[0].Draw(SB, new Rectangle(220, FlyCard[77].Dimensions.Y, TextBox[0].DisplaySpace.Width, TextBox[0].DisplaySpace.Height));	//title.
-				break;
-
-
-				case 6:
-					for (Where = 0; Where <= Steps[3]; Where++)
-					{
-						FlyCard[Where].Draw(SB);
-					}
-
-					FlyCard[79].Draw(SB);	//the hand its self.
-					FlyCard[77].Draw(SB);	//greeting.
-
-					TextBox[0].Draw(SB, new Rectangle(220, FlyCard[77].Dimensions.Y, TextBox[0].DisplaySpace.Width, TextBox[0].DisplaySpace.Height));	//title.
-				break;
-
-
-				case 7:
-					for (Where = 0; Where <= Steps[3]; Where++)
-					{
-						FlyCard[Where].Draw(SB);
-					}
-
-					FlyCard[Steps[4]].Draw(SB);	//selected card.
-
-					FlyCard[77].Draw(SB);	//greeting.
-
-					TextBox[0].Draw(SB, new Rectangle(220, FlyCard[77].Dimensions.Y, TextBox[0].DisplaySpace.Width, TextBox[0].DisplaySpace.Height));	//title.
-				break;
-
-				case 8:
-					TextBox[3].Draw(SB);	//pink closeup picture.
-					FlyCard[Steps[4]].Draw(SB);	//selected card.
-					TextBox[4].Draw(SB);	//meh...the closeup title.
-					TextBox[5].Draw(SB);
-					TextBox[1].Draw(SB);
-					TextBox[2].Draw(SB);	//the closeup info.
-					TextBox[6].Draw(SB);   //the darker closeup info.
-					FlyCard[77].Draw(SB);	//greeting.
-					TextBox[0].Draw(SB, new Rectangle(220, FlyCard[77].Dimensions.Y, TextBox[0].DisplaySpace.Width, TextBox[0].DisplaySpace.Height));	//title.
-					TextBox[33].Draw(SB);	//For The indicatior.
-				break;
-
-			}
-		}
-	}
+        GraphicsDeviceManager graphics;
+        SpriteBatch spriteBatch;
+        TextPortal UpdatedText;
+        TextPortal[] TextBox = new TextPortal[34];
+        Puppeteer Controller = new Puppeteer();
+        Sprite[] PicBox = new Sprite[4];
+        Rectangle[] Cardplace = new Rectangle[80];
+        Texture2D[] Cards = new Texture2D[80];
+        Texture2D[] Loader = new Texture2D[15];
+        SpriteFont[] LoadText = new SpriteFont[5];
+        Random Randomiser = new Random();
+        CardShark CardDeck = new CardShark();
+        int[] menufly = new int[4];
+        bool Wait4Input = false;
+        int[] HoldState = new int[2];
+        int[] Steps = new int[7];
+        string[] Words = new string[4];
+        Sprite[] FlyCard = new Sprite[80];
+        int[] CardValue = new int[9];
+        bool[] SideUp = new bool[9];
+        bool[] Checked = new bool[9];
+        string[] CardText = new string[9];
+        string[] CloseUpText = new string[3];
+        Sprite screensafe;
+        Sprite[] RecPix = new Sprite[3];
+        TextPortal[] RecTxt = new TextPortal[5];
+        int PurchaseMenu;
+        bool[,] ContPause = new bool[2, 4];
+        int GameState;
+        bool halfSpeedTracker, RecMenu;
+        bool HurryUp = false;
+        TextPortal AudioPop = new TextPortal();
+
+        //Audio
+        AudioEngine engine;
+        SoundBank soundBank;
+        WaveBank waveBank;
+        int AudioTracker = 0;
+        string[] AudioTracks = new string[4];
+        Cue Maestro;
+        int AudioTimer;
+
+        //Buy Game Menu
+        Sprite[] SGS = new Sprite[6];
+        int[] SGI = new int[5];
+        int pic1, pic2, Trackit;
+        TextPortal[] SGT = new TextPortal[2];
+        Vector2[] SGV = new Vector2[4];
+        int MaxGames = 22;
+        Texture2D[] Banner = new Texture2D[22];
+        Texture2D[] ScreenShot = new Texture2D[22];
+        string[] Blurb = new string[22];
+        string[] Names = new string[22];
+
+        //Credits
+        Sprite[] CredPic = new Sprite[3];
+        TextPortal[] Credtxt = new TextPortal[16];
+        int Credtrack;
+        bool DoBuy;
+        bool DrawLetterbox;
+
+        //temporaryspace
+        Texture2D ScreenSafe;
+
+        public Game1()
+        {
+            graphics = new GraphicsDeviceManager(this);
+            Content.RootDirectory = "Content";
+
+            Components.Add(new GamerServicesComponent(this));
+        }
+
+        /// <summary>
+        /// Allows the game to perform any initialization it needs to before starting to run.
+        /// This is where it can query for any required services and load any non-graphic
+        /// related content.  Calling base.Initialize will enumerate through any components
+        /// and initialize them as well.
+        /// </summary>
+        protected override void Initialize()
+        {         
+            base.Initialize();
+        }
+
+        /// <summary>
+        /// LoadContent will be called once per game and is the place to load
+        /// all of your content.
+        /// </summary>
+        protected override void LoadContent()
+        {
+            UpdatedText = new TextPortal();
+            DrawLetterbox = GraphicsAdapter.DefaultAdapter.IsWideScreen;
+            if (GraphicsAdapter.DefaultAdapter.IsWideScreen)
+            {
+                graphics.PreferredBackBufferWidth = 1024;
+                graphics.PreferredBackBufferHeight = 600;
+            }
+            else
+            {
+                graphics.PreferredBackBufferWidth = 800;
+                graphics.PreferredBackBufferHeight = 600;
+            }
+            graphics.ApplyChanges();
+            //Audio
+            engine = new AudioEngine(@"Content\Audio\MZTOM.xgs");
+            soundBank = new SoundBank(engine, @"Content\Audio\Sound Bank.xsb");
+            waveBank = new WaveBank(engine, @"Content\Audio\Wave Bank.xwb");
+            AudioTracker = 0;
+            AudioTracks[0] = "Miri's Magic Dance";
+            AudioTracks[1] = "Celtic Impulse";
+            AudioTracks[2] = "Sky Cuillin";
+            AudioTracks[3] = "Desert City";
+            spriteBatch = new SpriteBatch(GraphicsDevice);   
+
+            for (int i = 0; i <= 33; i++)
+                TextBox[i] = new TextPortal();
+            for (int i = 0; i <= 3; i++)
+                PicBox[i] = new Sprite();
+            for (int i = 0; i <= 2; i++)
+                RecPix[i] = new Sprite();
+            for (int i = 0; i <= 4; i++)
+                RecTxt[i] = new TextPortal();
+            for (int i = 0; i <= 2; i++)
+                CredPic[i] = new Sprite();
+            for (int i = 0; i <= 15; i++)
+                Credtxt[i] = new TextPortal();
+            for (int i = 0; i <= 5; i++)
+                SGS[i] = new Sprite();
+            for (int i = 0; i <= 1; i++)
+                SGT[i] = new TextPortal();
+
+            for (int i = 0; i <= 79; i++)
+            {
+                Cards[i] = Content.Load<Texture2D>("Cards//" + i);
+                FlyCard[i] = new Sprite();
+            }
+            LoadText[0] = Content.Load<SpriteFont>(@"MenuGraphics//MenuItems");
+            LoadText[1] = Content.Load<SpriteFont>(@"MenuGraphics//TitleFont");
+            LoadText[2] = Content.Load<SpriteFont>(@"NumGraphics//SmallFont");
+            LoadText[3] = Content.Load<SpriteFont>(@"NumGraphics//Arrows");
+            LoadText[4] = Content.Load<SpriteFont>(@"NumGraphics//EUfont");
+
+            Loader[0] = Content.Load<Texture2D>(@"MenuGraphics//background");
+            Loader[1] = Content.Load<Texture2D>(@"MenuGraphics//smoke");
+            Loader[2] = Content.Load<Texture2D>(@"MenuGraphics//smoke2");
+            Loader[3] = Content.Load<Texture2D>(@"NumGraphics//bluepanel");
+            Loader[4] = Content.Load<Texture2D>(@"NumGraphics//bluepanellit");
+            Loader[5] = Content.Load<Texture2D>(@"NumGraphics//border1");
+            Loader[6] = Content.Load<Texture2D>(@"NumGraphics//panel");
+            Loader[7] = Content.Load<Texture2D>(@"NumGraphics//panellit");
+            Loader[8] = Content.Load<Texture2D>(@"NumGraphics//paperBground");
+            Loader[9] = Content.Load<Texture2D>(@"TarotGraphics//starfield");
+            Loader[10] = Content.Load<Texture2D>(@"TarotGraphics//starfield2");
+            Loader[11] = Content.Load<Texture2D>(@"RecGames//Metal Frame");
+            Loader[12] = Content.Load<Texture2D>(@"TarotGraphics//Incompetech");
+            Loader[13] = Content.Load<Texture2D>(@"TarotGraphics//MZTitlePic");
+            Loader[14] = Content.Load<Texture2D>(@"MenuGraphics//Audiopop");
+            //=========================////=========================//
+            //GAME NO.1 ===============//BLOCK KILLER
+            //=========================//
+            Banner[0] = Content.Load<Texture2D>(@"RecGames//BKBanner");
+            ScreenShot[0] = Content.Load<Texture2D>(@"RecGames//BKss");
+            Blurb[0] = "What do you get if you take a sample of serious old school gaming and bring it into the 3D age?/n/ /n/Answer: Your arse kicked!"
+            + "/n/Can you handle the brain meltingly fast action?" + "/n/ /n/Developer: Bob Taco Ind" + "/n/Price: 80MSP";
+            Names[0] = "Block Killer";
+            //=========================//
+            //GAME NO.2 ===============//CHRIS UNARMED
+            //=========================//
+            Banner[1] = Content.Load<Texture2D>(@"RecGames//CUbanner");
+            ScreenShot[1] = Content.Load<Texture2D>(@"RecGames//CUss");
+            Blurb[1] = "From a trial SO EViL in it's boringness that few can survive long enough to purchase it, springs forth an amazingly unique puzzle platforming experience." 
+             + "/n/A MUST HAVE INDIE GAME!/n/Developer: Sam Rivera/n/Price: NOW ONLY 80MSP!";
+            Names[1] = "Chris Unarmed";
+            //=========================//
+            //GAME NO.3 ===============//DUNGEONADVENTURE
+            //=========================//
+            Banner[2] = Content.Load<Texture2D>(@"RecGames//DAbanner");
+            ScreenShot[2] = Content.Load<Texture2D>(@"RecGames//DAss");
+            Blurb[2] = "The first, best, and only Rogue-like on the Xbox 360./n/Unlimited replay value with randomly generated dungeons, character creation, and addictive retro RPG goodness!"
+                + "/n/ /n/Developer: UberGeekGames" + "/n/Price: 240MSP";
+            Names[2] = "Dungeon Adventure";
+            //=========================//
+            //GAME NO.4 ===============//SUPAVATAR
+            //=========================//
+            Banner[3] = Content.Load<Texture2D>(@"RecGames//SAHFbanner");
+            ScreenShot[3] = Content.Load<Texture2D>(@"RecGames//SAHFss");
+            Blurb[3] = "The city needs a hero!/n/Use your slow-motion ninja Kung Fu action movie skills to punch and kick your way through the relentless zombie horde and save the kittens!"
+                + "/n/ /n/Developer: UberGeekGames/n/Price: 80MSP";
+            Names[3] = "Super Avatar Hero Force";
+            //=========================//
+            //GAME NO.5 ===============//THEMANLYGAME
+            //=========================//
+            Banner[4] = Content.Load<Texture2D>(@"RecGames//TMGbanner");
+            ScreenShot[4] = Content.Load<Texture2D>(@"RecGames//TMGss");
+            Blurb[4] = "In pursuit of true MANLINESS, hurl your Avatar down four scenic locations around the world while collecting ACME MAN BLAST. Are you manly enough to become the MANLIEST of MEN?!"
+                + "/n/Developer: UberGeekGames" + "/n/Price: 80MSP";
+            Names[4] = "The Manly Game for Manly Men";
+            //=========================//
+            //GAME NO.6 ===============//SQUARE OFF
+            //=========================//
+            Banner[5] = Content.Load<Texture2D>(@"RecGames//SObanner");
+            ScreenShot[5] = Content.Load<Texture2D>(@"RecGames//SOss");
+            Blurb[5] = "Blast, dodge, and disintegrate your alien enemies in a desperate bid to save humanity. Wield shotguns, bombs, and missiles going it solo or in a 2-4 player co-op frenzy."
+                + "/n/ /n/Developer: Gnomic Studios/n/Price: NOW ONLY 80MSP!";
+            Names[5] = "SQUARE OFF";
+            //=========================//
+            //GAME NO.7 ===============//MOONSHINE
+            //=========================//
+            Banner[6] = Content.Load<Texture2D>(@"RecGames//MSbanner");
+            ScreenShot[6] = Content.Load<Texture2D>(@"RecGames//MSss");
+            Blurb[6] = "Immerse yourself in the dirty underworld of 1920's America as you trade and evade your way through the prohibition era in pursuit of profits."
+                + "/n/ /n/Developer:/n/RBG Entertainment/n/Price: NOW ONLY 80MSP!";
+            Names[6] = "MoonShine";
+            //=========================//
+            //GAME NO.8 ===============//CHAOSNODE
+            //=========================//
+            Banner[7] = Content.Load<Texture2D>(@"RecGames//CNbanner");
+            ScreenShot[7] = Content.Load<Texture2D>(@"RecGames//CNss");
+            Blurb[7] = "Experience a game like nothing you've ever played. Work with or against up to 4 players in a frantic local multi-player experience. Compete with the world to hold the top online score! How long can you survive?" 
+                + "/n/ /n/Price: 80MSP";
+            Names[7] = "Chaos Node";
+            //=========================//
+            //GAME NO.9 ===============//QUARANTINE
+            //=========================//
+            Banner[8] = Content.Load<Texture2D>(@"RecGames//QTbanner");
+            ScreenShot[8] = Content.Load<Texture2D>(@"RecGames//QTss");
+            Blurb[8] = "Viruses! Everywhere! An outbreak has occurred and it is really close to becoming a pandemic." 
+                + "/n/That is why they have called in the best (You!) To help stop it." + "/n/Developer: Cyber Edge Studios/n/Price: 80MSP";
+            Names[8] = "Quarantine";
+            //=========================//
+            //GAME NO.10 ===============//SPACEPIRATES
+            //=========================//
+            Banner[9] = Content.Load<Texture2D>(@"RecGames//SPFTbanner");
+            ScreenShot[9] = Content.Load<Texture2D>(@"RecGames//SPFTss");
+            Blurb[9] = "Fly, Trade, Fight, and Race your way around thousands of star systems as you try to make a living in a vast, cold, and brutal universe." 
+                + "/n/One of the BEST XBLIGs available." + "/n/Developer: DrNebula/n/Price: 240 Well spent MSP";
+            Names[9] = "Space Pirates From Tomorrow";
+            //=========================//
+            //GAME NO.11 ===============//KISSYPOO
+            //=========================//
+            Banner[10] = Content.Load<Texture2D>(@"RecGames//KPbanner");
+            ScreenShot[10] = Content.Load<Texture2D>(@"RecGames//KPss");
+            Blurb[10] = "The animals of Kissy Poo Island are sad./n/Cheer them up with lots of kisses and their joy will start to fill the rainbow./n/Once the rainbow is full, it's DANCE TIME!"
+                + "/n/Perfect for kids of all ages" + "/n/ /n/Price: 80MSP";
+            Names[10] = "Kissy Poo";
+            //=========================//
+            //GAME NO.12 ===============//YOURDOODLESARE BUGGED
+            //=========================//
+            Banner[11] = Content.Load<Texture2D>(@"RecGames//YDbanner");
+            ScreenShot[11] = Content.Load<Texture2D>(@"RecGames//YDss");
+            Blurb[11] = "A magic explosion in the studio of Doodleus the Master Doodler has hexed his pet bugs into his doodles."
+                + "/n/Grab the magic pen and help Doodleus to free them again."
+                + "/n/Developer:" + " Spyn Doctor/n/Price: 80MSP";
+            Names[11] = "Your Doodles are Bugged!";
+            //=========================//
+            //GAME NO.13 ===============//INDIENERDS
+            //=========================//
+            Banner[12] = Content.Load<Texture2D>(@"RecGames//title");
+            ScreenShot[12] = Content.Load<Texture2D>(@"RecGames//screenshot");
+            Blurb[12] = "Watch video reviews and trailers of the best games on the Xbox Live Indie Channel!" 
+                + "/n/Get the latest news delivered directly to your inbox by signing up for the free mailing list" + "/n/Developer: Pat Morgan" + 
+                "/n/Price: Priceless";
+            Names[12] = "www.GameWatch.example";
+            //=========================//
+            //GAME NO.14 ===============//WEAPONOFCHOICE
+            //=========================//
+            Banner[13] = Content.Load<Texture2D>(@"RecGames//WOCbanner");
+            ScreenShot[13] = Content.Load<Texture2D>(@"RecGames//WOCss");
+            Blurb[13] = "INSANE ACTION and HUMONGOUS ALIENS tied together by a TWISTED STORY./n/Branching levels, 4 unique endings, 7 characters each with a Weapon of Choice./n/Developer:" 
+                + "/n/Mommies Best Games/n/Price: 400MSP";
+            Names[13] = "Weapon of Choice";
+            //=========================//
+            //GAME NO.15 ===============//INVADER
+            //=========================//
+            Banner[14] = Content.Load<Texture2D>(@"RecGames//INVbanner");
+            ScreenShot[14] = Content.Load<Texture2D>(@"RecGames//INVss");
+            Blurb[14] = "What others have said:/n/Too Hard/n/Too many enemies/n/Relentless/n/ /n/What we say:/n/Go play with your dollies." + "/n/ /n/Developer: Smokin Skull" 
+                + "/n/Price: 80MSP";
+            Names[14] = "Invader";
+            //=========================//
+            //GAME NO.16 ===============//NASTY
+            //=========================//
+            Banner[15] = Content.Load<Texture2D>(@"RecGames//NASbanner");
+            ScreenShot[15] = Content.Load<Texture2D>(@"RecGames//NASss");
+            Blurb[15] = "The world is under seige./n/It's up to you and a friend to blast your way through the hordes and save humanity in this massive action platforming extravaganza." 
+                + "/n/Developer:" + "/n/Fun Infused Games/n/Price: NOW ONLY 80MSP";
+            Names[15] = "NASTY";
+            //=========================//
+            //GAME NO.17 ===============//UFO
+            //=========================//
+            Banner[16] = Content.Load<Texture2D>(@"RecGames//UFObanner");
+            ScreenShot[16] = Content.Load<Texture2D>(@"RecGames//UFOss");
+            Blurb[16] = "As a rookie UFO pilot, you alone are tasked with the crucial mission of invading Earth, confusing rednecks, terrorising livestock, and generally being annoying"
+                + "/n/ /n/Developer:" + "/n/Fun Infused Games/n/Price: 80MSP";
+            Names[16] = "Abduction Action";
+            //=========================//
+            //GAME NO.18 ===============//HYPERSHIP OUT OF CONTROL!
+            //=========================//
+            Banner[17] = Content.Load<Texture2D>(@"RecGames//HSbanner");
+            ScreenShot[17] = Content.Load<Texture2D>(@"RecGames//HSss");
+            Blurb[17] = "Your space brakes are out!/n/The accelerator is stuck and you cant slow down!/n/Belt though the surprisingly cluttered cosmos at break neck speeds as you try to survive."
+                + "/n/Developer:" + "/n/Fun Infused Games/n/Price: 80MSP";
+            Names[17] = "Hypership Out Of Control!";
+            //=========================//
+            //GAME NO.19 ===============//MAGNETIC WARS
+            //=========================//
+            Banner[18] = Content.Load<Texture2D>(@"RecGames//MWbanner");
+            ScreenShot[18] = Content.Load<Texture2D>(@"RecGames//MWss");
+            Blurb[18] = "Want a challanging shooter with a magnetic twist?/n/Try Magnetic Wars!/n//n//n//n/Developer:" 
+                + "/n/Guma Productions/n/Price: 80MSP";
+            Names[18] = "Magnetic Wars";
+            //=========================//
+            //GAME NO.20 ===============//RC AIRPLANE CHALLENGE
+            //=========================//
+            Banner[19] = Content.Load<Texture2D>(@"RecGames//RCACbanner");
+            ScreenShot[19] = Content.Load<Texture2D>(@"RecGames//RCACss");
+            Blurb[19] = "Suit up and take to the skies with your friends online./n/* 8 Unique Planes/n/* 5 Challenging arenas/n/* 4 Different Modes/n/Now updated with an arcade control system!"
+                + "/n/Developer:" + " Dana K/n/Price: 240MSP";
+            Names[19] = "RC Airplane Challenge";
+            //=========================//
+            //GAME NO.21 ===============//ACTION ARCADE WRESTLING
+            //=========================//
+            Banner[20] = Content.Load<Texture2D>(@"RecGames//AAWbanner");
+            ScreenShot[20] = Content.Load<Texture2D>(@"RecGames//AAWss");
+            Blurb[20] = "Action Arcade Wrestling is a tribute to retro wrestling games of the past./n/Play multiple match types, edit arenas and create wrestlers... all for just 80 points./n/A winner is STILL you!"
+                + "/n/Developer:" + " Action937/n/Price: 80MSP";
+            Names[20] = "Action Arcade Wrestling";
+            //=========================//
+            //GAME NO.22 ===============//ABADDON: RETRIBUTION
+            //=========================//
+            Banner[21] = Content.Load<Texture2D>(@"RecGames//ABRbanner");
+            ScreenShot[21] = Content.Load<Texture2D>(@"RecGames//ABRss");
+            Blurb[21] =  "Abaddon: Retribution is the result of a mad scientist combining the blood of a dual-stick shooter, the guts of a role-playing game, and the soul of a tower defense game."
+                + "/n/Developer:" + "/n/FireStorm Studios/n/Price: 80MSP";
+            Names[21] = "Abaddon: Retribution";
+                
+            screensafe = new Sprite();
+            GameState = 0;
+            SetupMainMenu(false);
+            Steps[0] = 0;
+            Controller.MakeReceptive();
+        }
+
+        /// <summary>
+        /// UnloadContent will be called once per game and is the place to unload
+        /// all content.
+        /// </summary>
+        protected override void UnloadContent()
+        {
+        }
+
+        /// <summary>
+        /// Allows the game to run logic such as updating the world,
+        /// checking for collisions, gathering input, and playing audio.
+        /// </summary>
+        /// <param name="gameTime">Provides a snapshot of timing values.</param>
+        protected override void Update(GameTime gameTime)
+        {
+            //Update Audio
+            engine.Update();
+            if (Controller.Receptive)
+            {
+                for (int i = 0; i <= 3; i++)
+                {
+                    if (GamePad.GetState((PlayerIndex)i).IsButtonDown(Buttons.LeftShoulder) && !ContPause[0, i])
+                    {
+                        ChangeTrack(false);
+                        ContPause[0,i] = true;
+                    }
+                    if (GamePad.GetState((PlayerIndex)i).IsButtonUp(Buttons.LeftShoulder) && ContPause[0, i])
+                    {
+                        ContPause[0, i] = false;
+                    }
+                    if (GamePad.GetState((PlayerIndex)i).IsButtonDown(Buttons.RightShoulder) && !ContPause[1, i])
+                    {
+                        ChangeTrack(true);
+                        ContPause[1, i] = true;
+                    }
+                    if (GamePad.GetState((PlayerIndex)i).IsButtonUp(Buttons.RightShoulder) && ContPause[1, i])
+                    {
+                        ContPause[1, i] = false;
+                    }
+                }
+            }
+            else
+            {
+                if (Controller.LB[0])
+                    ChangeTrack(false);
+                if (Controller.RB[0])
+                    ChangeTrack(true);
+                if (Maestro.IsStopped)
+                    ChangeTrack(true);
+            }
+            if (AudioPop.AlphaTXT > 0)
+            {
+                if (AudioTimer > 0)
+                    AudioTimer--;
+                else
+                {
+                    AudioPop.AlphaBG--;
+                    AudioPop.AlphaTXT--;
+                }
+            }
+            //==================
+            Controller.Update();
+            if (GameState == 4)
+            {
+                UpdateTarot();
+            }
+            else if (GameState == 0)
+            {
+                UpdateMainMenu();
+            }
+            else if (GameState == 1)
+            {
+                UpdateTransitions();
+            }
+            else if (GameState == 2)
+            {
+                UpdateMagic8Ball();
+            }
+            else if (GameState == 3)
+            {
+                UpdateNumerology();
+            }
+            else if (GameState == 5)
+            {
+                UpdateCardBoard();
+            }
+            else if (GameState == 6)
+            {
+                UpdatePurchasing();
+            }
+            else if (GameState == 7)
+            {
+                UpdateRecGames();
+            }
+            else if (GameState == 8)
+            {
+                UpdateCredits();
+            }
+            else if (GameState == 9)
+            {
+                UpdateSecret();
+            }
+            base.Update(gameTime);
+        }
+
+        /// <summary>
+        /// This is called when the game should draw itself.
+        /// </summary>
+        /// <param name="gameTime">Provides a snapshot of timing values.</param>
+        protected override void Draw(GameTime gameTime)
+        {
+            RenderTarget2D firstTarget = new RenderTarget2D(GraphicsDevice, 800, 600);
+            GraphicsDevice.SetRenderTarget(firstTarget);
+            SpriteBatch batch = new SpriteBatch(GraphicsDevice);
+            GraphicsDevice.Clear(Color.Black);
+            batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied); 
+            if (GameState == 4)
+            {
+                DrawTarot(batch);
+            }
+            else if (GameState == 0)
+            {
+                DrawMainMenu(batch);
+            }
+            else if (GameState == 1)
+            {
+                DrawTransition(batch);
+            }
+            else if (GameState == 2)
+            {
+                DrawMagic8Ball(batch);
+            }
+            else if (GameState == 3)
+            {
+                DrawNumerology(batch);
+            }
+            else if (GameState == 5)
+            {
+                DrawCardBoard(batch);
+            }
+            else if (GameState == 6)
+            {
+                DrawPurchasing(batch);
+            }
+            else if (GameState == 7)
+            {
+                DrawRecGames(batch);
+            }
+            else if (GameState == 8)
+            {
+                DrawCredits(batch);
+            }
+            else if (GameState == 9)
+            {
+                DrawSecret(batch);
+            }
+            screensafe.Draw(batch);
+            if (AudioPop.AlphaTXT > 0)
+            {
+                AudioPop.Draw(batch);
+            }
+            batch.End();
+            GraphicsDevice.SetRenderTarget(null);
+            ScreenSafe = firstTarget;
+            batch.Dispose();
+            GraphicsDevice.Clear(Color.Black);
+            spriteBatch.Begin(); 
+            if (DrawLetterbox)
+                spriteBatch.Draw(ScreenSafe, new Rectangle(112,0,800,600), Color.White);
+            else if (GraphicsAdapter.DefaultAdapter.IsWideScreen)
+                spriteBatch.Draw(ScreenSafe, new Rectangle(0,0,1024,600), Color.White);
+            else
+                spriteBatch.Draw(ScreenSafe, new Rectangle(0,0,800,600), Color.White);
+            spriteBatch.End();
+            firstTarget.Dispose();
+            
+            base.Draw(gameTime);
+        }
+        private void MessageBoxAsynch(IAsyncResult result)
+        {
+            Wait4Input = false;
+        }
+        private void QuitMessage(IAsyncResult result)
+        {
+            try
+            {
+                int? choice = Guide.EndShowMessageBox(result);
+                if (choice == 0 && Guide.IsTrialMode)
+                {
+                    DoBuy = true;
+                }
+                if (choice == 1)
+                {
+                    GameState = 1;
+                    Steps[0] = 2;
+                    Steps[1] = 2;
+                    Controller.ReleaseControl(true);
+                }
+            }
+            catch{}
+        }
+        private void PurchaseFail(IAsyncResult result)
+        {
+            try
+            {
+                int? choice = Guide.EndShowMessageBox(result);
+            while (Guide.IsVisible) { }//---------Wait for this thead.
+            if (choice == 0)
+            {
+                bool SignedIn = false;
+                do
+                    try
+                    {
+                        Guide.ShowSignIn(1, false);
+                        SignedIn = true;
+                    }
+                    catch { }
+                while (!SignedIn);
+            }
+            }
+            catch { }
+        }
+        private void TextPrompt(IAsyncResult result)
+        {
+            string captainsLog = Guide.EndShowKeyboardInput(result);
+            if (captainsLog != null)
+                captainsLog = captainsLog.Trim();
+            if (captainsLog == null || captainsLog == "")
+            {
+                Wait4Input = false;
+            }
+            else
+            {
+                if (captainsLog.Length > 23      &&      captainsLog != "Enter 1st Person's Name Here"      &&      captainsLog != "Enter 2nd Person's Name Here")
+                {
+                    Words[2] = "This name is too long. Please shorten it to under 20 characters to easier for me";
+                    Steps[1] = 24;
+                    UpdateNumGrafX();
+                    Wait4Input = false;
+                }
+                else
+                {
+                    if (Steps[1] == 22)
+                    {
+                        Words[0] = captainsLog;
+                        PlaceText();
+                    }
+                    if (Steps[1] == 23)
+                    {
+                        Words[1] = captainsLog;
+                        PlaceText();
+                    }
+                    Wait4Input = false;
+                }
+            }
+        }
+        
+    }
 }
