@@ -1,3 +1,6 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+
 namespace AlriVo
 {
    /// <summary>
@@ -43,58 +46,58 @@ namespace AlriVo
          {
             GameState = (int)State.Credits;
          }
-         switch ((int)SGI[0])
+         switch (SGI[0])
          {
             /********************setup menu******************************/
             case 0:
                if (Controller.A[0])
                   {
                      SGI[3] = Randomiser.Next(4);
-                     int temp = 1;
+                     int Slot = 1;
                      for (int i = 0; i <= 3; i++)
                      {
                         if (i == SGI[3])
-                           SGS[i].MoveIt(new Microsoft.Xna.Framework.Rectangle((int)SGV[0].X, (int)SGV[0].Y, 200, 120), 100);
+                           SGS[i].MoveIt(new Rectangle((int)SGV[0].X, (int)SGV[0].Y, 200, 120), 100);
                         else
                         {
-                           SGS[i].MoveIt(new Microsoft.Xna.Framework.Rectangle((int)SGV[temp].X, (int)SGV[temp].Y, 200, 120), 100);
-                           temp++;
+                           SGS[i].MoveIt(new Rectangle((int)SGV[Slot].X, (int)SGV[Slot].Y, 200, 120), 100);
+                           Slot++;
                         }
                      }
                      for (int i = 0; i <= 3; i++)
                         SGS[i].Picture = Cards[(int)Card.BackCover];
                      SGI[0] = 1;
                      SGI[1] = SGI[2];
-                     string temp2 = " ";
+                     string Difficulty = " ";
                      if (SGI[1] == 0)
-                        temp2 = "<--NOVICE-->";
+                        Difficulty = "<--NOVICE-->";
                      if (SGI[1] == 1)
-                        temp2 = "<--PRACTICE-->";
+                        Difficulty = "<--PRACTICE-->";
                      if (SGI[1] == 2)
-                        temp2 = "<--TRAINING-->";
+                        Difficulty = "<--TRAINING-->";
                      if (SGI[1] == 3)
-                        temp2 = "<--EASY-->";
+                        Difficulty = "<--EASY-->";
                      if (SGI[1] == 4)
-                        temp2 = "<--NORMAL-->";
+                        Difficulty = "<--NORMAL-->";
                      if (SGI[1] == 5)
-                        temp2 = "<--HARD-->";
+                        Difficulty = "<--HARD-->";
                      if (SGI[1] == 6)
-                        temp2 = "<--APPRENTICE-->";
+                        Difficulty = "<--APPRENTICE-->";
                      if (SGI[1] == 7)
-                        temp2 = "<--GIFTED-->";
+                        Difficulty = "<--GIFTED-->";
                      if (SGI[1] == 8)
-                        temp2 = "<--ZEN MASTER-->";
+                        Difficulty = "<--ZEN MASTER-->";
                      if (SGI[1] == 9)
-                        temp2 = "<--BOB TACO-->";
-                     SGT[0].SetPortal("Difficulty:/n/" + temp2, new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Color.LightBlue, 2);
-                     SGT[1].SetPortal("Difficulty:/n/" + temp2, new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Color.Red, 2);
+                        Difficulty = "<--BOB TACO-->";
+                     SGT[0].SetPortal("Difficulty:/n/" + Difficulty, new Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.SmallFont], Color.LightBlue, 2);
+                     SGT[1].SetPortal("Difficulty:/n/" + Difficulty, new Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.SmallFont], Color.Red, 2);
                      SGT[0].WhosAPrettyPortalThen(Loader[(int)Pix.PaperBGround], 0);
-                     SGS[5].MoveIt(new Microsoft.Xna.Framework.Rectangle(80, 60, 640, 480), 100);
+                     SGS[5].MoveIt(new Rectangle(80, 60, 640, 480), 100);
                   }
                break;
             /*****************************difficulty selection***********************/
             case 1:
-               if (Controller.MENU[0] && SGS[0].Dimensions == new Microsoft.Xna.Framework.Rectangle((int)SGS[0].Destination[0], (int)SGS[0].Destination[1], (int)SGS[0].Destination[2], (int)SGS[0].Destination[3]))
+               if (Controller.MENU[0] && SGS[0].Dimensions == new Rectangle((int)SGS[0].Destination[0], (int)SGS[0].Destination[1], (int)SGS[0].Destination[2], (int)SGS[0].Destination[3]))
                {
                   if (Controller.MenuPadDir == 4)
                   {
@@ -110,37 +113,37 @@ namespace AlriVo
                      if (SGI[1] > 9)
                         SGI[1] = 0;
                   }
-                  string temp = " ";
+                  string Difficulty = " ";
                   if (SGI[1] == 0)
-                     temp = "<--NOVICE-->";
+                     Difficulty = "<--NOVICE-->";
                   if (SGI[1] == 1)
-                     temp = "<--PRACTICE-->";
+                     Difficulty = "<--PRACTICE-->";
                   if (SGI[1] == 2)
-                     temp = "<--TRAINING-->";
+                     Difficulty = "<--TRAINING-->";
                   if (SGI[1] == 3)
-                     temp = "<--EASY-->";
+                     Difficulty = "<--EASY-->";
                   if (SGI[1] == 4)
-                     temp = "<--NORMAL-->";
+                     Difficulty = "<--NORMAL-->";
                   if (SGI[1] == 5)
-                     temp = "<--HARD-->";
+                     Difficulty = "<--HARD-->";
                   if (SGI[1] == 6)
-                     temp = "<--APPRENTICE-->";
+                     Difficulty = "<--APPRENTICE-->";
                   if (SGI[1] == 7)
-                     temp = "<--GIFTED-->";
+                     Difficulty = "<--GIFTED-->";
                   if (SGI[1] == 8)
-                     temp = "<--ZEN MASTER-->";
+                     Difficulty = "<--ZEN MASTER-->";
                   if (SGI[1] == 9)
-                     temp = "<--BOB TACO-->";
-                  SGT[0].SetPortal("Difficulty:/n/" + temp, new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Color.LightBlue, 2);
-                  SGT[1].SetPortal("Difficulty:/n/" + temp, new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.SmallFont], Microsoft.Xna.Framework.Color.Red, 2);
+                     Difficulty = "<--BOB TACO-->";
+                  SGT[0].SetPortal("Difficulty:/n/" + Difficulty, new Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.SmallFont], Color.LightBlue, 2);
+                  SGT[1].SetPortal("Difficulty:/n/" + Difficulty, new Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.SmallFont], Color.Red, 2);
                   SGT[0].PrettyPortal = true;
                }
-               if (Controller.A[0] && SGS[0].Dimensions == new Microsoft.Xna.Framework.Rectangle((int)SGS[0].Destination[0], (int)SGS[0].Destination[1], (int)SGS[0].Destination[2], (int)SGS[0].Destination[3]))
+               if (Controller.A[0] && SGS[0].Dimensions == new Rectangle((int)SGS[0].Destination[0], (int)SGS[0].Destination[1], (int)SGS[0].Destination[2], (int)SGS[0].Destination[3]))
                {
-                  SGT[0].SetPortal("Watch The Odd One Out", new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Color.LightBlue, 2);
-                  SGT[1].SetPortal("Watch The Odd One Out", new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Color.Red, 2);
+                  SGT[0].SetPortal("Watch The Odd One Out", new Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.MenuItems], Color.LightBlue, 2);
+                  SGT[1].SetPortal("Watch The Odd One Out", new Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.MenuItems], Color.Red, 2);
                   for (int i = 0; i <= 3; i++)
-                     SGS[i].MoveIt(new Microsoft.Xna.Framework.Rectangle(SGS[i].Dimensions.X + SGS[i].Dimensions.Width / 2, SGS[i].Dimensions.Y, 0, SGS[i].Dimensions.Height), 20);
+                     SGS[i].MoveIt(new Rectangle(SGS[i].Dimensions.X + SGS[i].Dimensions.Width / 2, SGS[i].Dimensions.Y, 0, SGS[i].Dimensions.Height), 20);
                   SGI[0] = 2;
                   if (SGI[1] < SGI[2])
                   {
@@ -152,7 +155,7 @@ namespace AlriVo
                break;
             /****************************Card Load Loop**************************/
             case 2:
-               if (SGS[0].Dimensions == new Microsoft.Xna.Framework.Rectangle((int)SGS[0].Destination[0], (int)SGS[0].Destination[1], (int)SGS[0].Destination[2], (int)SGS[0].Destination[3]))
+               if (SGS[0].Dimensions == new Rectangle((int)SGS[0].Destination[0], (int)SGS[0].Destination[1], (int)SGS[0].Destination[2], (int)SGS[0].Destination[3]))
                {
                   pic1 = Randomiser.Next(78);
                   pic2 = Randomiser.Next(78);
@@ -164,32 +167,32 @@ namespace AlriVo
                         SGS[i].Picture = Cards[pic1];
                      else
                         SGS[i].Picture = Cards[pic2];
-                     SGS[i].MoveIt(new Microsoft.Xna.Framework.Rectangle(SGS[i].Dimensions.X - 100, SGS[i].Dimensions.Y, 200, 120), 20);
+                     SGS[i].MoveIt(new Rectangle(SGS[i].Dimensions.X - 100, SGS[i].Dimensions.Y, 200, 120), 20);
                   }
                   SGI[0] = 3;
-                  SGS[5].MoveIt(new Microsoft.Xna.Framework.Rectangle(400, 300, 10, 10), (10-SGI[1]) * 100);
+                  SGS[5].MoveIt(new Rectangle(400, 300, 10, 10), (10-SGI[1]) * 100);
                }
                break;
             /**************************Card Press Loop***************************/
             case 3:
                if (Controller.A[0])
-                  SGS[5].MoveIt(new Microsoft.Xna.Framework.Rectangle(400, 300, 10, 10), 20);
-               if (SGS[5].Dimensions == new Microsoft.Xna.Framework.Rectangle((int)SGS[5].Destination[0], (int)SGS[5].Destination[1], (int)SGS[5].Destination[2], (int)SGS[5].Destination[3]))
+                  SGS[5].MoveIt(new Rectangle(400, 300, 10, 10), 20);
+               if (SGS[5].Dimensions == new Rectangle((int)SGS[5].Destination[0], (int)SGS[5].Destination[1], (int)SGS[5].Destination[2], (int)SGS[5].Destination[3]))
                {
                   for (int i = 0; i <= 3; i++)
-                     SGS[i].MoveIt(new Microsoft.Xna.Framework.Rectangle(SGS[i].Dimensions.X + SGS[i].Dimensions.Width / 2, SGS[i].Dimensions.Y, 0, SGS[i].Dimensions.Height), 20);
+                     SGS[i].MoveIt(new Rectangle(SGS[i].Dimensions.X + SGS[i].Dimensions.Width / 2, SGS[i].Dimensions.Y, 0, SGS[i].Dimensions.Height), 20);
                   SGI[0] = 4;
                }
                break;
             /*****************************Card Reset Loop**********************/
             case 4:
-               if (SGS[0].Dimensions == new Microsoft.Xna.Framework.Rectangle((int)SGS[0].Destination[0], (int)SGS[0].Destination[1], (int)SGS[0].Destination[2], (int)SGS[0].Destination[3]))
+               if (SGS[0].Dimensions == new Rectangle((int)SGS[0].Destination[0], (int)SGS[0].Destination[1], (int)SGS[0].Destination[2], (int)SGS[0].Destination[3]))
                {
                   for (int i = 0; i <= 3; i++)
                   {
                      SGS[i].Picture = Cards[(int)Card.BackCover];
 
-                     SGS[i].MoveIt(new Microsoft.Xna.Framework.Rectangle((int)SGV[i].X, (int)SGV[i].Y, 200, 120), 20);
+                     SGS[i].MoveIt(new Rectangle((int)SGV[i].X, (int)SGV[i].Y, 200, 120), 20);
                   }
                   SGI[0] = 5;
                   SGI[1] = 10 + SGI[1] * 3;
@@ -197,53 +200,53 @@ namespace AlriVo
                break;
             /******************************Random Swap******************************/
             case 5:
-               if (SGS[5].Dimensions == new Microsoft.Xna.Framework.Rectangle((int)SGS[5].Destination[0], (int)SGS[5].Destination[1], (int)SGS[5].Destination[2], (int)SGS[5].Destination[3]))
-                  SGS[5].MoveIt(new Microsoft.Xna.Framework.Rectangle(Randomiser.Next(800) - 400, Randomiser.Next(600) - 300, Randomiser.Next(10, 1600) + 1, Randomiser.Next(10, 1200) + 1), Randomiser.Next(100-SGI[1]*2,300));
+               if (SGS[5].Dimensions == new Rectangle((int)SGS[5].Destination[0], (int)SGS[5].Destination[1], (int)SGS[5].Destination[2], (int)SGS[5].Destination[3]))
+                  SGS[5].MoveIt(new Rectangle(Randomiser.Next(800) - 400, Randomiser.Next(600) - 300, Randomiser.Next(10, 1600) + 1, Randomiser.Next(10, 1200) + 1), Randomiser.Next(100-SGI[1]*2,300));
                if (SGI[1] > 0)
                {
-                  int temp = 0;
+                  int Arrived = 0;
                   for (int i = 0; i <= 3; i++)
-                     if (SGS[i].Dimensions == new Microsoft.Xna.Framework.Rectangle((int)SGS[i].Destination[0], (int)SGS[i].Destination[1], (int)SGS[i].Destination[2], (int)SGS[i].Destination[3]))
-                        temp++;
-                  if (temp == 4)
+                     if (SGS[i].Dimensions == new Rectangle((int)SGS[i].Destination[0], (int)SGS[i].Destination[1], (int)SGS[i].Destination[2], (int)SGS[i].Destination[3]))
+                        Arrived++;
+                  if (Arrived == 4)
                   {
-                     bool[] temp2 = { false, false, false, false };
-                     bool temp4;
+                     bool[] Taken = { false, false, false, false };
+                     bool Placed;
                      for (int i = 0; i <= 3; i++)
-                        temp2[i] = false;
+                        Taken[i] = false;
                      for (int i = 0; i <= 3; i++)
                      {
-                        temp4 = false;
-                        int temp5;
-                        while (temp4 == false)
+                        Placed = false;
+                        int SwapTime;
+                        while (Placed == false)
                         {
-                           temp5 = 0;
+                           SwapTime = 0;
                            if (SGI[2] == 0)
-                              temp5 = 40;
+                              SwapTime = 40;
                            if (SGI[2] == 1)
-                              temp5 = 35;
+                              SwapTime = 35;
                            if (SGI[2] == 2)
-                              temp5 = 30;
+                              SwapTime = 30;
                            if (SGI[2] == 3)
-                              temp5 = 27;
+                              SwapTime = 27;
                            if (SGI[2] == 4)
-                              temp5 = 25;
+                              SwapTime = 25;
                            if (SGI[2] == 5)
-                              temp5 = 20;
+                              SwapTime = 20;
                            if (SGI[2] == 6)
-                              temp5 = 17;
+                              SwapTime = 17;
                            if (SGI[2] == 7)
-                              temp5 = 15;
+                              SwapTime = 15;
                            if (SGI[2] == 8)
-                              temp5 = 15;
+                              SwapTime = 15;
                            if (SGI[2] == 9)
-                              temp5 = 12;
-                           int temp6 = Randomiser.Next(4);
-                           if (temp2[temp6] == false)
+                              SwapTime = 12;
+                           int Spot = Randomiser.Next(4);
+                           if (Taken[Spot] == false)
                            {
-                              SGS[i].MoveIt(SGV[temp6], temp5);
-                              temp2[temp6] = true;
-                              temp4 = true;
+                              SGS[i].MoveIt(SGV[Spot], SwapTime);
+                              Taken[Spot] = true;
+                              Placed = true;
                            }
                         }
                      }
@@ -254,12 +257,12 @@ namespace AlriVo
                {
                   for (int i = 0; i <= 3; i++)
                      SGS[i].MoveIt(SGV[i], 40);
-                  SGS[5].MoveIt(new Microsoft.Xna.Framework.Rectangle(0, 0, 800, 600), 40);
+                  SGS[5].MoveIt(new Rectangle(0, 0, 800, 600), 40);
                   SGI[1] = 5;
                   SGI[0] = 6;
-                  SGT[0].SetPortal("Select The Odd One Out", new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Color.Gray, 2);
-                  SGT[1].SetPortal("Select The Odd One Out", new Microsoft.Xna.Framework.Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.MenuItems], Microsoft.Xna.Framework.Color.White, 2);
-                  SGS[4].MoveIt(new Microsoft.Xna.Framework.Rectangle(300, 240, 200, 120), 40);
+                  SGT[0].SetPortal("Select The Odd One Out", new Rectangle(300, 240, 200, 120), 0, LoadText[(int)Txt.MenuItems], Color.Gray, 2);
+                  SGT[1].SetPortal("Select The Odd One Out", new Rectangle(297, 238, 200, 120), 0, LoadText[(int)Txt.MenuItems], Color.White, 2);
+                  SGS[4].MoveIt(new Rectangle(300, 240, 200, 120), 40);
                }
                break;
             /******************************Selection and Result******************************/
@@ -285,45 +288,45 @@ namespace AlriVo
                   if (SGI[1] == SGI[3])
                   {
                      SGI[4]++;
-                     SGT[0].SetPortal("We Have A Winner!!!/n/ /n/ /n/You have won " + SGI[4] + " Time(s)/n/Press A to Play Again", new Microsoft.Xna.Framework.Rectangle(80, 60, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Color.DeepPink, 2);
-                     SGT[1].SetPortal("We Have A Winner!!!/n/ /n/ /n/You have won " + SGI[4] + " Time(s)/n/Press A to Play Again", new Microsoft.Xna.Framework.Rectangle(77, 63, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Color.Purple, 2);
+                     SGT[0].SetPortal("We Have A Winner!!!/n/ /n/ /n/You have won " + SGI[4] + " Time(s)/n/Press A to Play Again", new Rectangle(80, 60, 640, 480), 0, LoadText[(int)Txt.TitleFont], Color.DeepPink, 2);
+                     SGT[1].SetPortal("We Have A Winner!!!/n/ /n/ /n/You have won " + SGI[4] + " Time(s)/n/Press A to Play Again", new Rectangle(77, 63, 640, 480), 0, LoadText[(int)Txt.TitleFont], Color.Purple, 2);
 
                      for (int i = 0; i <= 3; i++)
                      {
                         if (i == SGI[3])
                         {
                            SGS[i].Picture = Cards[pic1];
-                           SGS[i].MoveIt(new Microsoft.Xna.Framework.Rectangle(250, 150, 300, 180), 100);
+                           SGS[i].MoveIt(new Rectangle(250, 150, 300, 180), 100);
                         }
                         else
                         {
                            SGS[i].Picture = Cards[pic2];
-                           SGS[i].MoveIt(new Microsoft.Xna.Framework.Rectangle(800, 600, 400, 240), 100);
+                           SGS[i].MoveIt(new Rectangle(800, 600, 400, 240), 100);
                         }
                      }
-                     SGS[4].MoveIt(new Microsoft.Xna.Framework.Rectangle(800, 600, 400, 240), 100);
-                     SGS[5].MoveIt(new Microsoft.Xna.Framework.Rectangle(0, 0, 800, 600), 100);
+                     SGS[4].MoveIt(new Rectangle(800, 600, 400, 240), 100);
+                     SGS[5].MoveIt(new Rectangle(0, 0, 800, 600), 100);
                   }
                   else
                   {
                      SGI[4] = 0;
-                     SGT[0].SetPortal("Fail/n/ /n/ /n/ /n/Press A To Play Again", new Microsoft.Xna.Framework.Rectangle(80, 60, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Color.DeepPink, 2);
-                     SGT[1].SetPortal("Fail/n/ /n/ /n/ /n/Press A To Play Again", new Microsoft.Xna.Framework.Rectangle(77, 63, 640, 480), 0, LoadText[(int)Txt.TitleFont], Microsoft.Xna.Framework.Color.Purple, 2);
+                     SGT[0].SetPortal("Fail/n/ /n/ /n/ /n/Press A To Play Again", new Rectangle(80, 60, 640, 480), 0, LoadText[(int)Txt.TitleFont], Color.DeepPink, 2);
+                     SGT[1].SetPortal("Fail/n/ /n/ /n/ /n/Press A To Play Again", new Rectangle(77, 63, 640, 480), 0, LoadText[(int)Txt.TitleFont], Color.Purple, 2);
                      for (int i = 0; i <= 3; i++)
                      {
                         if (i == SGI[3])
                         {
                            SGS[i].Picture = Cards[pic1];
-                           SGS[i].MoveIt(new Microsoft.Xna.Framework.Rectangle(250, 150, 300, 180), 100);
+                           SGS[i].MoveIt(new Rectangle(250, 150, 300, 180), 100);
                         }
                         else
                         {
                            SGS[i].Picture = Cards[pic2];
-                           SGS[i].MoveIt(new Microsoft.Xna.Framework.Rectangle(800, 600, 400, 240), 100);
+                           SGS[i].MoveIt(new Rectangle(800, 600, 400, 240), 100);
                         }
                      }
-                     SGS[4].MoveIt(new Microsoft.Xna.Framework.Rectangle(800, 600, 400, 240), 100);
-                     SGS[5].MoveIt(new Microsoft.Xna.Framework.Rectangle(0, 0, 800, 600), 100);
+                     SGS[4].MoveIt(new Rectangle(800, 600, 400, 240), 100);
+                     SGS[5].MoveIt(new Rectangle(0, 0, 800, 600), 100);
                   }
                   SGI[0] = 0;
                }
@@ -331,9 +334,9 @@ namespace AlriVo
          }
       }
       /******************Secret Game Draw Script**********************/
-      public void DrawSecret(Microsoft.Xna.Framework.Graphics.SpriteBatch SB)
+      public void DrawSecret(SpriteBatch SB)
       {
-         Microsoft.Xna.Framework.Vector4 SizeLimit = new Microsoft.Xna.Framework.Vector4(0, 0, 0, 0);
+         Vector4 SizeLimit = new Vector4(0, 0, 0, 0);
          for (SizeLimit.X = 0; SGS[5].Dimensions.X - SGS[5].Dimensions.Width * SizeLimit.X > -100; SizeLimit.X++) //value for LDup  
          {
          }
@@ -351,7 +354,7 @@ namespace AlriVo
          {
            for (int j = -(int)(SGS[5].Dimensions.Height * SizeLimit.Y); j <= (int)(SGS[5].Dimensions.Height * SizeLimit.Z); j += SGS[5].Dimensions.Height)
             {
-               SGS[5].Draw(SB, new Microsoft.Xna.Framework.Rectangle(0 + i, 0 + j, 0, 0));//draw the picture
+               SGS[5].Draw(SB, new Rectangle(0 + i, 0 + j, 0, 0));//draw the picture
             }
          }
             for (int i = 0; i <= 1; i++)
