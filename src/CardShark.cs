@@ -36,7 +36,7 @@ namespace AlriVo
             Random random = new Random();
             int RandomedPosition = 0;
             List<int> UnShuffle = new List<int>();
-            for (int sh = 0; sh <= (int)(CardsRemaining - 1); sh++)
+            for (int sh = 0; sh <= CardsRemaining - 1; sh++)
             {
                 UnShuffle.Add(Card[sh]);
 
@@ -50,7 +50,7 @@ namespace AlriVo
         }
         public void Cut()
         {
-            int amntcut = ((int)CardsRemaining / 2)+1;
+            int amntcut = (CardsRemaining / 2)+1;
             int[] TCut = new int[amntcut];
             for (int cut = 0; cut <= amntcut - 1; cut++)
             {

@@ -61,10 +61,10 @@ namespace AlriVo
             Destination[1] = TransformTo.Y;
             Destination[2] = TransformTo.Width;
             Destination[3] = TransformTo.Height;
-            Speed[0] = (float)(Destination[0] - Dimensions.X) / Time;
-            Speed[1] = (float)(Destination[1] - Dimensions.Y) / Time;
-            Speed[2] = (float)(Destination[2] - Dimensions.Width) / Time;
-            Speed[3] = (float)(Destination[3] - Dimensions.Height) / Time;
+            Speed[0] = (Destination[0] - Dimensions.X) / Time;
+            Speed[1] = (Destination[1] - Dimensions.Y) / Time;
+            Speed[2] = (Destination[2] - Dimensions.Width) / Time;
+            Speed[3] = (Destination[3] - Dimensions.Height) / Time;
             for (int i = 0; i <= 3; i++)
             {
                 if (Speed[i] < 0)
@@ -77,8 +77,8 @@ namespace AlriVo
         {
             Destination[0] = MoveTo.X;
             Destination[1] = MoveTo.Y;
-            Speed[0] = (float)(Destination[0] - Dimensions.X) / Time;
-            Speed[1] = (float)(Destination[1] - Dimensions.Y) / Time;
+            Speed[0] = (Destination[0] - Dimensions.X) / Time;
+            Speed[1] = (Destination[1] - Dimensions.Y) / Time;
             for (int i = 0; i <= 1; i++)
             {
                 if (Speed[i] < 0)
@@ -91,8 +91,8 @@ namespace AlriVo
         {
             Destination[2] = ZoomTo.X;
             Destination[3] = ZoomTo.Y;
-            Speed[2] = (float)(Destination[2] - Dimensions.Width) / Time;
-            Speed[3] = (float)(Destination[3] - Dimensions.Height) / Time;
+            Speed[2] = (Destination[2] - Dimensions.Width) / Time;
+            Speed[3] = (Destination[3] - Dimensions.Height) / Time;
             for (int i = 0; i <= 3; i++)
             {
                 if (Speed[i] < 0)

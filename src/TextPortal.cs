@@ -12,7 +12,7 @@ namespace AlriVo
     class TextPortal
     {
         public List<string> DisplayText = new List<string>(50);
-        public int DiplayAmount = 0;
+        public int DisplayAmount = 0;
         public int LineHeight = 0;
         public bool[] Scrollable = new bool[2];
         public int offset = 0;
@@ -49,7 +49,7 @@ namespace AlriVo
                 DisplaySpace.Height = (int)(MeasuredString.Y + LineHeight);
             }
             ///Early Checks done up to this point
-            DiplayAmount = (int)(DisplaySpace.Height / (MeasuredString.Y + LineHeight));
+            DisplayAmount = (int)(DisplaySpace.Height / (MeasuredString.Y + LineHeight));
             if (DisplayText.Count > 0)
             {
                 DisplayText.Clear();
@@ -102,12 +102,12 @@ namespace AlriVo
                 }
             }
             DisplayText.Add(Nextpage);
-            if (DisplayText.Count < DiplayAmount)
+            if (DisplayText.Count < DisplayAmount)
             {
-                DiplayAmount = DisplayText.Count;
+                DisplayAmount = DisplayText.Count;
             }
             Scrollable[0] = false;
-            if (DiplayAmount < DisplayText.Count)
+            if (DisplayAmount < DisplayText.Count)
             {
                 Scrollable[1] = true;
             }
@@ -164,7 +164,7 @@ namespace AlriVo
             Vector2 WherewillWe;
             WherewillWe = new Vector2(0, 0);
             WherewillWe.Y = DisplaySpace.Y;
-            for (int ddy = offset; ddy <= offset + (DiplayAmount - 1); ddy++)
+            for (int ddy = offset; ddy <= offset + (DisplayAmount - 1); ddy++)
             {
                 TXT = DisplayText[ddy];
                 if (TXT == null)
@@ -182,7 +182,7 @@ namespace AlriVo
                 }
                 if (Align == 2)
                 {
-                    WherewillWe.X = DisplaySpace.X + (int)((DisplaySpace.Width / 2)) - (int)((PreMeasure.X / 2));
+                    WherewillWe.X = DisplaySpace.X + DisplaySpace.Width / 2 - (int)(PreMeasure.X / 2);
                 }
                 SBatch.DrawString(Font, TXT, WherewillWe, new Color(Colour,(byte)AlphaTXT));
                 WherewillWe.Y = WherewillWe.Y + (PreMeasure.Y + LineHeight);
@@ -223,7 +223,7 @@ namespace AlriVo
             Vector2 WherewillWe;
             WherewillWe = new Vector2(0, 0);
             WherewillWe.Y = DrawTo.Y;
-            for (int ddy = offset; ddy <= offset + (DiplayAmount - 1); ddy++)
+            for (int ddy = offset; ddy <= offset + (DisplayAmount - 1); ddy++)
             {
                 TXT = DisplayText[ddy];
                 if (TXT == null)
@@ -241,7 +241,7 @@ namespace AlriVo
                 }
                 if (Align == 2)
                 {
-                    WherewillWe.X = DrawTo.X + (int)((DrawTo.Width / 2)) - (int)((PreMeasure.X / 2));
+                    WherewillWe.X = DrawTo.X + DrawTo.Width / 2 - (int)(PreMeasure.X / 2);
                 }
                 SBatch.DrawString(Font, TXT, WherewillWe, new Color(Colour, (byte)AlphaTXT));
                 WherewillWe.Y = WherewillWe.Y + (PreMeasure.Y + LineHeight);
@@ -265,7 +265,7 @@ namespace AlriVo
             {
                 Scrollable[0] = true;
             }
-            if(DisplayText.Count > offset + DiplayAmount)
+            if(DisplayText.Count > offset + DisplayAmount)
             {
                 Scrollable[1] = true;
             }

@@ -49,7 +49,7 @@ namespace AlriVo
                 Assert.Equal("Return To Menu", Harness.Shown(H.TextBox[7]));
                 TextPortal Help = H.TextBox[8];
                 Assert.True(Help.Scrollable[1]);
-                int Lines = Help.DisplayText.Count - Help.DiplayAmount;
+                int Lines = Help.DisplayText.Count - Help.DisplayAmount;
                 for (int i = 0; i < Lines + 3; i++)
                     H.Menu(2);
                 Assert.Equal(Lines, Help.offset);
