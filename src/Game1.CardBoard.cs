@@ -91,19 +91,19 @@ namespace AlriVo
 
 					//shuffle cards here.  i need sleep.
 					CardDeck.Shuffle();
-					int ReDo;	//for our rendom numbers.
-					int RundomReverse;	//for the reversed problem.
+					int CoinToss;	//for our rendom numbers.
+					int RandomPlace;	//for the reversed problem.
 
 					int Delayer;	//our dealers delay time between launching off each card.
 
 					
-					ReDo = 0;
+					CoinToss = 0;
 					
 					//this is our mark set.  So we can keep track of what's up which card just incase we want to do something else later.
 					for (Where = 0; Where <= 8; Where++)
 					{
-						ReDo = Randomiser.Next(2);
-						if (ReDo == 0)
+						CoinToss = Randomiser.Next(2);
+						if (CoinToss == 0)
 						{
 							SideUp[Where] = false;
 						}
@@ -118,9 +118,9 @@ namespace AlriVo
 					{
 						if (FlyCard[Where].Dimensions.X == FlyCard[Where].Destination[0] && FlyCard[Where].Dimensions.Y == FlyCard[Where].Destination[1])
 						{
-							RundomReverse = Randomiser.Next(0, Steps[2] - 1);	//damn thing needs to be limited cause we only have 9 cards.
+							RandomPlace = Randomiser.Next(0, Steps[2] - 1);	//damn thing needs to be limited cause we only have 9 cards.
 							Delayer = Randomiser.Next(40, 100);
-							FlyCard[Where].MoveIt(Cardplace[RundomReverse], Delayer);	//apparently we're ignoring the destination bug.
+							FlyCard[Where].MoveIt(Cardplace[RandomPlace], Delayer);	//apparently we're ignoring the destination bug.
 						}
 					}
 
@@ -138,7 +138,7 @@ namespace AlriVo
 					{
 						for (Where = 0; Where <= 76; Where++)
 						{
-							FlyCard[Where].MoveIt(new Vector2( (float)(Cardplace[5].X), (float)(Cardplace[5].Y + (Where * 3) )), 100);
+							FlyCard[Where].MoveIt(new Vector2(Cardplace[5].X, Cardplace[5].Y + Where * 3), 100);
 						}
 						FlyCard[77].MoveIt(new Vector2(100, 480), 100);	//move greeting to editable box.
 						FlyCard[78].MoveIt(new Vector2(100, 1000), 100);	//move lady onstage.
@@ -295,7 +295,7 @@ namespace AlriVo
 					if (FlyCard[0].Dimensions.X == FlyCard[0].Destination[0] && FlyCard[0].Dimensions.Y == FlyCard[0].Destination[1])
 					{
 						Steps[0] = 5;
-						FlyCard[79].Setup(Cards[79], Cardplace[0], 245);	//show hand cursor over 1st card.
+						FlyCard[79].Setup(Cards[(int)Card.Selector], Cardplace[0], 245);	//show hand cursor over 1st card.
 					}
 				break;
 
@@ -312,7 +312,7 @@ namespace AlriVo
 							{
 								Steps[4] = Steps[3];
 							}
-							FlyCard[79].Setup(Cards[79], Cardplace[Steps[4]], 245);
+							FlyCard[79].Setup(Cards[(int)Card.Selector], Cardplace[Steps[4]], 245);
 							TextString = null;
 							if (Checked[Steps[4]] == true)
 							{
@@ -332,7 +332,7 @@ namespace AlriVo
 							{
 								Steps[4] = 0;
 							}
-							FlyCard[79].Setup(Cards[79], Cardplace[Steps[4]], 245);
+							FlyCard[79].Setup(Cards[(int)Card.Selector], Cardplace[Steps[4]], 245);
 							TextString = null;
 							if (Checked[Steps[4]] == true)
 							{

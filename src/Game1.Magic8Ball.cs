@@ -13,7 +13,7 @@ namespace AlriVo {
 
 		//the Mystic Portal: TextBox[AskBall] asks and then answers, TextBox[QuitIt] returns.
 		public void SetupMagic8Ball() {
-			GameState = 2;
+			GameState = (int)State.Magic8Ball;
 			Steps[0] = 0;
 			Steps[1] = (int)M8T.AskBall;
 			PadForMenus(false);

@@ -62,12 +62,10 @@ namespace AlriVo
             Controller.SetButton(true, 3, true);
             Controller.SetButton(true, 4, true);
             Controller.SetButton(true, 5, true);
-            GameState = 0;
+            GameState = (int)State.MainMenu;
 
-            Texture2D temp;
             #region Letterbox stuff
-            temp = Loader[0];
-            PicBox[0].Setup(temp, new Rectangle(40, 30, 720, 540), 254);
+            PicBox[0].Setup(Loader[0], new Rectangle(40, 30, 720, 540), 254);
             #endregion
             if (Alreadyloaded == false)
             {
@@ -82,12 +80,10 @@ namespace AlriVo
 
                 #region Content
 
-                temp = Loader[1];
-                PicBox[1].Setup(temp, new Rectangle(40, 30, 720, 545), 154);
-                PicBox[3].Setup(temp, new Rectangle(1440, 0, 720, 545), 154);
+                PicBox[1].Setup(Loader[1], new Rectangle(40, 30, 720, 545), 154);
+                PicBox[3].Setup(Loader[1], new Rectangle(1440, 0, 720, 545), 154);
 
-                temp = Loader[2];
-                PicBox[2].Setup(temp, new Rectangle(720, 0, 720, 545), 154);
+                PicBox[2].Setup(Loader[2], new Rectangle(720, 0, 720, 545), 154);
 
                 #endregion
 
@@ -104,52 +100,46 @@ namespace AlriVo
 
                 #region Content
 
-                temp = Loader[1];
-                PicBox[1].Picture = temp;
+                PicBox[1].Picture = Loader[1];
 
-                PicBox[3].Picture = temp;
+                PicBox[3].Picture = Loader[1];
 
-                temp = Loader[2];
-                PicBox[2].Picture = temp;
+                PicBox[2].Picture = Loader[2];
                 #endregion
             
 
                 #endregion
             }
 
-            SpriteFont sF;
 
             #region Game Name
 
-            sF = LoadText[1];
-            TextBox[1].SetPortal("GarlaRix's\n\nTent of MYSTERY", new Rectangle(80, 80, 640, 400), 10, sF, Color.Crimson, 2);
-            TextBox[9].SetPortal("GarlaRix's\n\nTent of MYSTERY", new Rectangle(82, 77, 640, 400), 10, sF, Color.Black, 2);
+            TextBox[1].SetPortal("GarlaRix's\n\nTent of MYSTERY", new Rectangle(80, 80, 640, 400), 10, LoadText[1], Color.Crimson, 2);
+            TextBox[9].SetPortal("GarlaRix's\n\nTent of MYSTERY", new Rectangle(82, 77, 640, 400), 10, LoadText[1], Color.Black, 2);
 
             #endregion
 
             #region Main options
 
-            sF = LoadText[0];
-            TextBox[0].SetPortal("Press A to Begin", new Rectangle(80, 345, 640, 100), 0, sF, Color.PaleVioletRed, 2);
+            TextBox[0].SetPortal("Press A to Begin", new Rectangle(80, 345, 640, 100), 0, LoadText[0], Color.PaleVioletRed, 2);
 
-            TextBox[2].SetPortal("Tarot", new Rectangle(80, 370, 400, 100), 0, sF, Color.WhiteSmoke, 2);
-            TextBox[3].SetPortal("Mystic Portal", new Rectangle(80, 398, 400, 100), 0, sF, Color.PaleVioletRed, 2);
+            TextBox[2].SetPortal("Tarot", new Rectangle(80, 370, 400, 100), 0, LoadText[0], Color.WhiteSmoke, 2);
+            TextBox[3].SetPortal("Mystic Portal", new Rectangle(80, 398, 400, 100), 0, LoadText[0], Color.PaleVioletRed, 2);
             TextBox[3].AlphaTXT = 200;
-            TextBox[4].SetPortal("Numerology", new Rectangle(80, 426, 400, 100), 0, sF, Color.PaleVioletRed, 2);
+            TextBox[4].SetPortal("Numerology", new Rectangle(80, 426, 400, 100), 0, LoadText[0], Color.PaleVioletRed, 2);
             TextBox[4].AlphaTXT = 200;
-            TextBox[5].SetPortal("Credits", new Rectangle(80, 454, 400, 100), 0, sF, Color.PaleVioletRed, 2);
+            TextBox[5].SetPortal("Credits", new Rectangle(80, 454, 400, 100), 0, LoadText[0], Color.PaleVioletRed, 2);
             TextBox[5].AlphaTXT = 200;
-            TextBox[6].SetPortal("Purchase", new Rectangle(80, 482, 400, 100), 0, sF, Color.PaleVioletRed, 2);
+            TextBox[6].SetPortal("Purchase", new Rectangle(80, 482, 400, 100), 0, LoadText[0], Color.PaleVioletRed, 2);
             TextBox[6].AlphaTXT = 200;
-            TextBox[7].SetPortal("Recommended Games", new Rectangle(80, 482, 400, 100), 0, sF, Color.PaleVioletRed, 2);
+            TextBox[7].SetPortal("Recommended Games", new Rectangle(80, 482, 400, 100), 0, LoadText[0], Color.PaleVioletRed, 2);
             TextBox[7].AlphaTXT = 200;
-            TextBox[8].SetPortal("Depart", new Rectangle(80, 510, 400, 100), 0, sF, Color.PaleVioletRed, 2);
+            TextBox[8].SetPortal("Depart", new Rectangle(80, 510, 400, 100), 0, LoadText[0], Color.PaleVioletRed, 2);
             TextBox[8].AlphaTXT = 200;
 
             #endregion
 
-            temp = Content.Load<Texture2D>("ScreenSafe");
-            screensafe.Setup(temp, new Rectangle(0, 0, 800, 600), 254);
+            screensafe.Setup(Content.Load<Texture2D>("ScreenSafe"), new Rectangle(0, 0, 800, 600), 254);
         }
 
         
@@ -299,7 +289,7 @@ namespace AlriVo
 
             if (Steps[0] == 1 && Steps[1] == 3 && Controller.A[0] == true)
             {
-                GameState = 1;
+                GameState = (int)State.Transition;
                 Steps[0] = 0;
                 Steps[1] = 0;
                 Controller.ReleaseControl(true);
@@ -310,7 +300,7 @@ namespace AlriVo
 
             if (Steps[0] == 1 && Steps[1] == 4 && Controller.A[0] == true)
             {
-                GameState = 1;
+                GameState = (int)State.Transition;
                 Steps[0] = 2;
                 Steps[1] = 0;
                 Controller.ReleaseControl(true);
@@ -321,7 +311,7 @@ namespace AlriVo
 
             if (Steps[0] == 1 && Steps[1] == 2 && Controller.A[0] == true)
             {
-                GameState = 1;
+                GameState = (int)State.Transition;
                 Steps[0] = 3;
                 Steps[1] = 0;
                 Controller.ReleaseControl(true);

@@ -51,7 +51,7 @@ namespace AlriVo {
 		}
 
 		public void SetupNumerology() {
-			GameState = 3;
+			GameState = (int)State.Numerology;
 			Steps[0] = 0;
 			Steps[1] = (int)NMT.Love;
 			Steps[2] = 1;

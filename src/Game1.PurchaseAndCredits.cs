@@ -17,7 +17,7 @@ namespace AlriVo {
 		public void SetupPurchasing() {
 			DoBuy = false;
 			HoldState[0] = GameState;
-			GameState = 6;
+			GameState = (int)State.Purchasing;
 			PurchaseMenu = 30;
 			TextBox[27].SetPortal("/n/ /n/ /n/GarlaRix's Tent Of MYSTERY!/n/ /n/$1         $1", new Rectangle(40, 0, 720, 600), -12, LoadText[1], Color.Black, 2);
 			TextBox[27].WhosAPrettyPortalThen(Loader[5],0, 254, 70);
@@ -36,30 +36,30 @@ namespace AlriVo {
 		}
 
 		public void UpdatePurchasing() {
-			if (!Guide.IsTrialMode) { if (PurchaseMenu == 30) {
+			if (!Guide.IsTrialMode && PurchaseMenu == 30) {
 				TextBox[30].SetPortal("Thank You For Your Support", new Rectangle(80, 440, 640, 100), 0, LoadText[0], Color.Green, 2);
 				if (PurchaseMenu == 30) { PurchaseMenu = 31; }
 				TextBox[31].SetPortal("Other Awesome Xbox Indie Titles", new Rectangle(80, 468, 640, 100), 0, LoadText[0], Color.Red, 2);
-			} }
+			}
 			if (Controller.MENU[0]) {
 				Controller.SetRumble(false, 1, 0, .05f);
-				int p2 = 30; 
-				if (!Guide.IsTrialMode) { p2 = 31; }
+				int TopItem = 30; 
+				if (!Guide.IsTrialMode) { TopItem = 31; }
 				if (Controller.MenuPadDir == 8) {
 					PurchaseMenu--;
-					if (PurchaseMenu < p2) { PurchaseMenu = 32; }
+					if (PurchaseMenu < TopItem) { PurchaseMenu = 32; }
 				}
 				if (Controller.MenuPadDir == 2) {
 					PurchaseMenu++;
-					if (PurchaseMenu > 32) { PurchaseMenu = p2; }
+					if (PurchaseMenu > 32) { PurchaseMenu = TopItem; }
 				}
-				for (int i = p2; i <= 32; i++) { TextBox[i].Colour = Color.Black; }
+				for (int i = TopItem; i <= 32; i++) { TextBox[i].Colour = Color.Black; }
 				TextBox[PurchaseMenu].Colour = Color.Red;
 			}
-			else { if (Controller.A[0]) {
+			else if (Controller.A[0]) {
 				if (PurchaseMenu == 30 && Guide.IsTrialMode && !Guide.IsVisible) {
-					SignedInGamer Ss = SignedInGamer.SignedInGamers[Controller.ControlPort];
-					if(Ss != null && Ss.Privileges.AllowPurchaseContent){
+					SignedInGamer Gamer = SignedInGamer.SignedInGamers[Controller.ControlPort];
+					if(Gamer != null && Gamer.Privileges.AllowPurchaseContent){
 					try {
 					Guide.ShowMarketplace(Controller.ControlPort);
 					}
@@ -78,16 +78,15 @@ namespace AlriVo {
 				if (PurchaseMenu == 32) {
 					GameState = HoldState[0];
 				}
-			} else { if (Controller.B[0] && !Guide.IsVisible){
+			} else if (Controller.B[0] && !Guide.IsVisible){
 				GameState = HoldState[0];
-				}
-			} }
+			}
 		}
 
 		public void SetupRecGames() {
 			RecMenu = true;
 			HoldState[1] = GameState;
-			GameState = 7;
+			GameState = (int)State.OtherGames;
 			Trackit = 0;
 			RecPix[0].Setup(Loader[9], new Rectangle(0, 0, 800, 600), 254);
 			RecPix[1].Setup(Banner[0], new Rectangle(80, 60, 640, 100), 254);
@@ -117,7 +116,7 @@ namespace AlriVo {
 					RecTxt[4].AlphaTXT = t1;
 					Controller.SetRumble(false, 1, 0, .05f);
 				}
-				else { if (Controller.MenuPadDir == 4 || Controller.MenuPadDir == 6) {
+				else if (Controller.MenuPadDir == 4 || Controller.MenuPadDir == 6) {
 					Controller.SetRumble(true, 1, 0, .04f);
 					if (Controller.MenuPadDir == 4) {
 						Trackit--;
@@ -142,14 +141,14 @@ namespace AlriVo {
 					else {
 						RecTxt[3].WhosAPrettyPortalThen(Loader[1], 0, 154, 154);
 					}
-				} }
+				}
 			}
 			if (Controller.A[0] && !RecMenu && !Guide.IsVisible) {
-				if (HoldState[1] == 6 && !Guide.IsTrialMode) { GameState = HoldState[0]; }
+				if (HoldState[1] == (int)State.Purchasing && !Guide.IsTrialMode) { GameState = HoldState[0]; }
 				else { GameState = HoldState[1]; }
 			}
 			if (Controller.B[0] && !Guide.IsVisible) {
-				if (HoldState[1] == 6 && !Guide.IsTrialMode) { GameState = HoldState[0]; }
+				if (HoldState[1] == (int)State.Purchasing && !Guide.IsTrialMode) { GameState = HoldState[0]; }
 				else { GameState = HoldState[1]; }
 			}
 			if (Controller.A[0] && RecMenu && !Guide.IsVisible) {
@@ -194,7 +193,7 @@ namespace AlriVo {
 		public void SetupCredits() {
 			Credtrack = 0;
 			HoldState[0] = GameState;
-			GameState = 8;
+			GameState = (int)State.Credits;
 			CredPic[0].Setup(Loader[8], new Rectangle(0, 0, 800, 600), 245);
 			Credtxt[0].SetPortal("CrediTS", new Rectangle(4, 57, 800, 100), 0, LoadText[1], Color.Black, 2);
 			Credtxt[1].SetPortal("CrediTS", new Rectangle(0, 60, 800, 100), 0, LoadText[1], Color.Red, 2);
@@ -232,17 +231,13 @@ namespace AlriVo {
 			}
 			if (Controller.MENU[1]) {
 				if (Controller.MenuPadDir == 8) {
-					Credtrack += 1;
-					Credtrack += 1;
-					Credtrack += 1;
+					Credtrack += 3;
 					if (Credtrack > 0) {
 						Credtrack = 0;
 					}
 				}
 				if (Controller.MenuPadDir == 2) {
-					Credtrack -= 1;
-					Credtrack -= 1;
-					Credtrack -= 1;
+					Credtrack -= 3;
 					if (Credtrack < -520) {
 						Credtrack = -520;
 					}
@@ -278,18 +273,18 @@ namespace AlriVo {
 		}
 
 		public void SetupSecret() {
-			GameState = 9;
+			GameState = (int)State.Secret;
 			for (int i = 0; i <= 4; i++) {
 				SGI[i] = 0;
 			}
 			SGI[2] = 4;
 			SGS[5].Setup(Loader[9], new Rectangle(0, 0, 800, 600), 254);
-			SGS[4].Setup(Cards[79], new Rectangle(800, 600, 400, 240), 254);
+			SGS[4].Setup(Cards[(int)Card.Selector], new Rectangle(800, 600, 400, 240), 254);
 			SGV[0] = new Vector2(300, 120); SGV[1] = new Vector2(100, 240);	SGV[2] = new Vector2(500, 240); SGV[3] = new Vector2(300, 360);
 			for (int i = 0; i <= 3; i++) {
-				SGS[i].Setup(Cards[78], new Rectangle(1000, 1000, 200, 120), 254);
+				SGS[i].Setup(Cards[(int)Card.BackCover], new Rectangle(1000, 1000, 200, 120), 254);
 			}
-			SGS[4].Setup(Cards[79], new Rectangle(1000, 1000, 200, 120), 254);
+			SGS[4].Setup(Cards[(int)Card.Selector], new Rectangle(1000, 1000, 200, 120), 254);
 			SGT[0].SetPortal("Super Secret Game!/n/Shhh.../n/ /n/Press A Quietly to Start", new Rectangle(80, 60, 640, 480), 0, LoadText[1], Color.DeepPink, 2);
 			SGT[1].SetPortal("Super Secret Game!/n/Shhh.../n/ /n/Press A Quietly to Start", new Rectangle(77, 63, 640, 480), 0, LoadText[1], Color.Purple, 2);
 		}

@@ -330,40 +330,35 @@ namespace AlriVo
                     }
                     break;
                 #endregion
-                default:
-                    switch (Steps[0])
+                #region Step 98
+                case 98:
+                    if (FlyCard[7].Dimensions.Y == FlyCard[7].Destination[1])
                     {
-                        #region Step 98
-                        case 98:
-                            if (FlyCard[7].Dimensions.Y == FlyCard[7].Destination[1])
-                            {
-                                SetupCardboard();
-                            }
-                            break;
-                        #endregion
-                        #region Step 99
-                        case 99:
-                            if (FlyCard[0].Dimensions.Y < -200)
-                            {
-                                Steps[0] = 4;
-                                Steps[1] = 0;
-                                GameState = 1;
-                                Controller.ReleaseControl(true);
-                                Controller.SetButton(true, 0, true);
-                                Controller.SetButton(true, 4, true);
-                                Controller.SetButton(true, 5, true);
-                            }
-                            break;
-                        #endregion
+                        SetupCardboard();
                     }
                     break;
+                #endregion
+                #region Step 99
+                case 99:
+                    if (FlyCard[0].Dimensions.Y < -200)
+                    {
+                        Steps[0] = 4;
+                        Steps[1] = 0;
+                        GameState = (int)State.Transition;
+                        Controller.ReleaseControl(true);
+                        Controller.SetButton(true, 0, true);
+                        Controller.SetButton(true, 4, true);
+                        Controller.SetButton(true, 5, true);
+                    }
+                    break;
+                #endregion
             }
             #endregion
         }
 
         public void SetupCardboard()
         {
-            GameState = 5;
+            GameState = (int)State.CardBoard;
             HurryUp = false;
             Controller.SetMenus(true, true, true, true, false);
             Controller.SetMenuRepeat(true, 32, 10);
@@ -383,15 +378,15 @@ namespace AlriVo
                     Steps[2]++;
                 }
             }
-            FlyCard[79].Setup(Cards[79], new Rectangle(0, 0, 100, 65), 254);
+            FlyCard[79].Setup(Cards[(int)Card.Selector], new Rectangle(0, 0, 100, 65), 254);
             for (int i = 0; i <= 76; i++)
             {
-                FlyCard[i].Setup(Cards[78], new Rectangle(1000, 0, 100, 65), 254);
+                FlyCard[i].Setup(Cards[(int)Card.BackCover], new Rectangle(1000, 0, 100, 65), 254);
                 FlyCard[i].MoveIt(new Vector2(Cardplace[5].X, Cardplace[5].Y + i * 3), 100);
             }
-            FlyCard[77].Setup(Cards[78], new Rectangle(100, 1000, 100, 65), 254);
+            FlyCard[77].Setup(Cards[(int)Card.BackCover], new Rectangle(100, 1000, 100, 65), 254);
             FlyCard[77].MoveIt(new Vector2(100, 480), 100);
-            FlyCard[78].Setup(Cards[78], new Rectangle(100, 1000, 100, 65), 254);
+            FlyCard[78].Setup(Cards[(int)Card.BackCover], new Rectangle(100, 1000, 100, 65), 254);
             TextBox[0].SetPortal("Press [A] To Start Shuffling", new Rectangle(240, 5, 450, 60), 0, LoadText[0], Color.White, 2);
             TextBox[0].WhosAPrettyPortalThen(Loader[1], 5, 254, 254);
             TextBox[1].SetPortal("Ask The Cards A Question And/n/Press [A] When You Feel Ready To Deal", new Rectangle(240, 5, 450, 60), 1, LoadText[2], Color.White, 2);

@@ -9,7 +9,7 @@ namespace AlriVo {
 		//the spread menu: FlyCard[0..6] are the items (5 spreads, help, return), FlyCard[7] the bar that rises with the button and description.
 		public void SetupTarot() {
 			string[] Items = { "Single Card", "3 Fates", "Tri-Forge", "Southern Cross", "Pyramid", "Help", "Return" };
-			GameState = 4;
+			GameState = (int)State.Tarot;
 			Steps[0] = 0;
 			Steps[1] = 0;
 			Steps[6] = 1;

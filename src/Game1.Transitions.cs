@@ -12,7 +12,7 @@ namespace AlriVo {
 			if (Steps[1] == 1) {
 				for (int i = 1; i <= 3; i++) { PicBox[i].alpha = Math.Max(PicBox[i].alpha - 2, 154); }
 				if (PicBox[1].alpha == 154) {
-					GameState = 3;
+					GameState = (int)State.Numerology;
 					Steps[0] = 0;
 					Steps[1] = (int)NMT.Love;
 				}
@@ -28,7 +28,7 @@ namespace AlriVo {
 			}
 			else if (Steps[0] == 2) {
 				SetupNumerology();
-				GameState = 1;
+				GameState = (int)State.Transition;
 				Steps[0] = 2;
 				Steps[1] = 1;
 			}
@@ -69,7 +69,7 @@ namespace AlriVo {
 
 		//off through the smoke to Steps[0]'s destination, the pad quiet but for A, LB and RB.
 		void GoThrough(int Where) {
-			GameState = 1;
+			GameState = (int)State.Transition;
 			Steps[0] = Where;
 			Steps[1] = 0;
 			Controller.ReleaseControl(true);

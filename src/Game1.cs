@@ -349,7 +349,7 @@ namespace AlriVo
             Names[21] = "Abaddon: Retribution";
                 
             screensafe = new Sprite();
-            GameState = 0;
+            GameState = (int)State.MainMenu;
             SetupMainMenu(false);
             Steps[0] = 0;
             Controller.MakeReceptive();
@@ -417,43 +417,43 @@ namespace AlriVo
             }
             //==================
             Controller.Update();
-            if (GameState == 4)
+            if (GameState == (int)State.Tarot)
             {
                 UpdateTarot();
             }
-            else if (GameState == 0)
+            else if (GameState == (int)State.MainMenu)
             {
                 UpdateMainMenu();
             }
-            else if (GameState == 1)
+            else if (GameState == (int)State.Transition)
             {
                 UpdateTransitions();
             }
-            else if (GameState == 2)
+            else if (GameState == (int)State.Magic8Ball)
             {
                 UpdateMagic8Ball();
             }
-            else if (GameState == 3)
+            else if (GameState == (int)State.Numerology)
             {
                 UpdateNumerology();
             }
-            else if (GameState == 5)
+            else if (GameState == (int)State.CardBoard)
             {
                 UpdateCardBoard();
             }
-            else if (GameState == 6)
+            else if (GameState == (int)State.Purchasing)
             {
                 UpdatePurchasing();
             }
-            else if (GameState == 7)
+            else if (GameState == (int)State.OtherGames)
             {
                 UpdateRecGames();
             }
-            else if (GameState == 8)
+            else if (GameState == (int)State.Credits)
             {
                 UpdateCredits();
             }
-            else if (GameState == 9)
+            else if (GameState == (int)State.Secret)
             {
                 UpdateSecret();
             }
@@ -471,43 +471,43 @@ namespace AlriVo
             SpriteBatch batch = new SpriteBatch(GraphicsDevice);
             GraphicsDevice.Clear(Color.Black);
             batch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied); 
-            if (GameState == 4)
+            if (GameState == (int)State.Tarot)
             {
                 DrawTarot(batch);
             }
-            else if (GameState == 0)
+            else if (GameState == (int)State.MainMenu)
             {
                 DrawMainMenu(batch);
             }
-            else if (GameState == 1)
+            else if (GameState == (int)State.Transition)
             {
                 DrawTransition(batch);
             }
-            else if (GameState == 2)
+            else if (GameState == (int)State.Magic8Ball)
             {
                 DrawMagic8Ball(batch);
             }
-            else if (GameState == 3)
+            else if (GameState == (int)State.Numerology)
             {
                 DrawNumerology(batch);
             }
-            else if (GameState == 5)
+            else if (GameState == (int)State.CardBoard)
             {
                 DrawCardBoard(batch);
             }
-            else if (GameState == 6)
+            else if (GameState == (int)State.Purchasing)
             {
                 DrawPurchasing(batch);
             }
-            else if (GameState == 7)
+            else if (GameState == (int)State.OtherGames)
             {
                 DrawRecGames(batch);
             }
-            else if (GameState == 8)
+            else if (GameState == (int)State.Credits)
             {
                 DrawCredits(batch);
             }
-            else if (GameState == 9)
+            else if (GameState == (int)State.Secret)
             {
                 DrawSecret(batch);
             }
@@ -548,7 +548,7 @@ namespace AlriVo
                 }
                 if (choice == 1)
                 {
-                    GameState = 1;
+                    GameState = (int)State.Transition;
                     Steps[0] = 2;
                     Steps[1] = 2;
                     Controller.ReleaseControl(true);
